@@ -1988,7 +1988,7 @@ public class GameplayManager : MonoBehaviour {
 				}
 			}
 			pauseGamePanel[4].gameObject.GetComponent<Text>().text = "0";
-			pauseGamePanel[5].gameObject.GetComponent<Text> ().text = PlayerPrefs.GetInt ("CrossbarHighScore").ToString ("D6");
+			pauseGamePanel[5].gameObject.GetComponent<Text> ().text = PlayerPrefs.GetInt ("crossbarHighScore").ToString ("D6");
 			pauseGamePanel [9].gameObject.GetComponent<Text> ().text = myPointGlobal_.ToString ("D6");
 			yield return new WaitForSeconds (0.3f);
 			Time.timeScale = 0;

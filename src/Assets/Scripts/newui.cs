@@ -3,6 +3,7 @@ using UnityEngine.UI;
 using System.Collections; 
 using System.Collections.Generic;
 using DG.Tweening;
+using UnityEngine.Advertisements;
 
 
 
@@ -61,3 +62,99 @@ public partial class newui : MonoBehaviour { public void formaSol () { clickSoun
 		          clickSoundPlay () ; inWatchVideo = true ; canCloseWatchVideo = false ; StartCoroutine ( watchVideoPanelsOpen () ) ; } }
 		       public void watchVideoButtonClose () { if ( canCloseWatchVideo ) { clickSoundPlay () ; StartCoroutine ( watchVideoPanelsClose () ) ; } }
 		        }
+
+// The inspector fields of the menu's UI handler, shared by all the parts of newui.
+public partial class newui
+{
+	public GameObject[] ballDescription, ballNani, ballSecPanel, blackfadeObj, changingactionbuttons, disclaimerObjs, formSecPanel, goldObjs, missionCompleteds, missionDescriptions, missionGetRewardButtons, missionGoldAmounts, missionMedalTextures, missionNumbers, missionPlayButtons, missionRows, missionSkipButtons, missionsObjs, missionXpAmounts, nearShadows, profileImageSkinHeads, resetGameObj, selectButtons, settingsObjs, settingsTexts, skipLowerObjs, skipMissionsObjs, textsUI, ticketObjs, wannaCloseObjs, WatchVideoObjs;
+	public GameObject arcadeBackground, arcadeImage, arcadeText, backgroundImage, bg_divider, camera, canvas, canvas2, canvasLive, challengeBackground, challengeImage, challengeText, currentLevelText, currentLevelText2, currentMode2, currentNick2, dontmissBackground, dontmissImage, dontmissText, goalkeeperBackground, goalkeeperImage, goalkeeperText, mainCamera, model3dBackground, multiLockedImage, nextReachXpText, practiseBackground, practiseImage, practiseText, skipDescription, skipDescriptionLower, soccerPlayer, soccerPlayer3DUI, soccerPlayer3DUIFormModel, specialMove_1Ball, timeAttackBackground, timeAttackImage, timeAttackText, usernameReal, xplevelBar;
+	public bool backgroundAccelerate, canCloseBuyGold, canCloseDisclaimer, canCloseMissions, canCloseResetGame, canCloseSettings, canCloseSkipLower, canCloseSkipMissions, canCloseTicket, canCloseWannaClose, canCloseWatchVideo, inBallChanging, inBuyGold, inBuyTicket, inChangingRoom, inDisclaimer, inFirstMenu, inFormChanging, inMissions, inResetGame, inSettings, inskipLower, inskipMissions, inWannaClose, inWatchVideo, levelUpped;
+	public bool[] ballTekRenkmi, formalarLockStatus, toplarLockStatus, topOzelligiVarmi;
+	public int currentMissionGainGold, currentMissionGainXp, oldGoldValue;
+	public int[] ballFiyatListesiGoldint, formaFiyatListesiGoldint;
+	public float arcadeBGAnimTime, arcadeBGWaitTime_Start, arcadeImageAnimTime, arcadeImageWaitTime_Start, arcadeTextAnimTime, arcadeTextWaitTime_Start, challengeBGAnimTime, challengeBGWaitTime_Start, challengeImageAnimTime, challengeImageWaitTime_Start, challengeTextAnimTime, challengeTextWaitTime_Start, completedMissionOpacity, dontmissBGAnimTime, dontmissBGWaitTime_Start, dontmissImageAnimTime, dontmissImageWaitTime_Start, dontmissTextAnimTime, dontmissTextWaitTime_Start, goalkeeperBGAnimTime, goalkeeperBGWaitTime_Start, goalkeeperImageAnimTime, goalkeeperImageWaitTime_Start, goalkeeperTextAnimTime, goalkeeperTextWaitTime_Start, model3DBGAnimTime, model3DBGWaitTime_Start, practiseBGAnimTime, practiseBGWaitTime_Start, practiseImageAnimTime, practiseImageWaitTime_Start, practiseTextAnimTime, practiseTextWaitTime_Start, timeAttackBGAnimTime, timeAttackBGWaitTime_Start, timeAttackImageAnimTime, timeAttackImageWaitTime_Start, timeAttackTextAnimTime, timeAttackTextWaitTime_Start;
+	public string ballSelectStatus, formSelectStatus;
+	public string[] ballDescriptions, formaFiyatListesiGold, formaFiyatListesiMoney, topFiyatListesiGold, topFiyatListesiMoney;
+	public Texture[] formalar, Skins, toplar;
+	public Sprite[] skinHeads;
+	public AudioSource cabinSource, clickSoundSource, menuSoundSource;
+	public AudioClip buyItemSound, levelUpSound, winGoldSound;
+	public Slider currentXp;
+	public RectTransform backgroundRectTransform;
+	public AsyncOperation async;
+	public Vector3 firstModelEulars;
+	public Ease easeCam;
+	public Tween goldTween, levelAnim1, levelAnim2, levelAnim3, levelAnim4, levelAnim5, t1, t2, t3, t4, t5, t6, t7, t8, t9, t10, t11, t12, t13, t14, t15, t16, tfirst1, tfirst2, tfirst3, tfirst4, tfirst5, tfirst6, tfirst7, tfirst8, tfirst9, tfirst10, tfirst11, tfirst12, tfirst13, tfirst14, tfirst15, tfirst16, tfirst17, tfirst18, tfirst19, tfirst20, tfirst21, tfirst22, tfirst23, tfirst24, tfirst25, tfirst26, tfirst27, tfirst28, tfirst29, tfirst30, tfirst31, tfirst32, tfirst33, tfirst34, tfirst35, tfirst36, tfirst37, tfirst38, tfirst39, tfirst40, tfirst41, tfirst42, tfirst43, tfirst44, tfirst45, tfirst46, tfirst47, tfirst48, tfirst49, tfirst50, tfirst51, tfirst52, tfirst53, tfirst54, tnear3, tnear4, tnear5, tnear6;
+
+	void Start ()
+	{
+		inFirstMenu = true;
+		StartOutfitControl ();
+		calculate3DModelAnchor ();
+		StartCoroutine (setet ());
+		StartCoroutine ("timeAttackAnim_BgStart");
+		StartCoroutine ("timeAttackAnim_ImageStart");
+		StartCoroutine ("timeAttackAnim_TextStart");
+		StartCoroutine ("challengeAnim_BgStart");
+		StartCoroutine ("challengeAnim_ImageStart");
+		StartCoroutine ("challengeAnim_TextStart");
+		StartCoroutine ("model3DAnim_BgStart");
+		StartCoroutine ("goalkeeperAnim_BgStart");
+		StartCoroutine ("goalkeeperAnim_ImageStart");
+		StartCoroutine ("goalkeeperAnim_TextStart");
+		StartCoroutine ("arcadeAnim_BgStart");
+		StartCoroutine ("arcadeAnim_ImageStart");
+		StartCoroutine ("arcadeAnim_TextStart");
+		StartCoroutine ("dontmissAnim_BgStart");
+		StartCoroutine ("dontmissAnim_ImageStart");
+		StartCoroutine ("dontmissAnim_TextStart");
+		StartCoroutine ("practiseAnim_BgStart");
+		StartCoroutine ("practiseAnim_ImageStart");
+		StartCoroutine ("practiseAnim_TextStart");
+	}
+
+	public void clickSoundPlay ()
+	{
+		if (PlayerPrefs.GetInt ("soundfxStatus_") == 0) {
+			clickSoundSource.Play ();
+		}
+	}
+
+	public void resetTurnMenu ()
+	{
+		clickSoundPlay ();
+		StopCoroutine ("resetTurnMenuRoutin");
+		StartCoroutine ("resetTurnMenuRoutin");
+	}
+
+	public void selectAModeAndStartPlayin ()
+	{
+		StopCoroutine ("loadChangingRoom_");
+		StartCoroutine ("loadChangingRoom_", PlayerPrefs.GetString ("GameMode", "Arcade"));
+	}
+
+	IEnumerator requestVideoAds ()
+	{
+		if (Advertisement.isSupported && !Advertisement.isInitialized) {
+			Advertisement.Initialize (Application.platform == RuntimePlatform.IPhonePlayer ? "UNITY_ADS_IOS_GAME_ID" : "UNITY_ADS_ANDROID_GAME_ID", true);
+		}
+		while (!Advertisement.isInitialized || !Advertisement.IsReady ()) {
+			yield return new WaitForSeconds (0.2f);
+		}
+	}
+
+	IEnumerator LoadLevel ()
+	{
+		async = Application.LoadLevelAsync (2);
+		async.allowSceneActivation = false;
+		StartCoroutine (aww ());
+		yield return async;
+	}
+
+	public void yuklendimiamkq ()
+	{
+		if (async != null && async.progress == .9f) {
+			async.allowSceneActivation = true;
+		}
+	}
+}

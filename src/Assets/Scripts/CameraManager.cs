@@ -1,0 +1,5 @@
+using UnityEngine;
+
+// The free-kick scene's main camera; GamePlay_ moves the camera itself.
+public class CameraManager : MonoBehaviour {
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+// The crowd.
+public class Seyirciler : MonoBehaviour {
+
+	public void seyirciOff () {
+		gameObject.SetActive (false);
+	}
+}
