@@ -70,7 +70,7 @@ namespace UnityEngine
 			string key = type.FullName + "." + name;
 			MethodInfo m;
 			if (!methods.TryGetValue (key, out m)) {
-				for (Type t = type; t != null && m == null; t = t.BaseType)
+				for (Type t = type; t != null && t != typeof (MonoBehaviour) && m == null; t = t.BaseType)
 					m = t.GetMethods (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
 						.FirstOrDefault (x => x.Name == name);
 				methods [key] = m;
@@ -88,7 +88,7 @@ namespace UnityEngine
 			try {
 				m.Invoke (b, m.GetParameters ().Length == 0 ? null : args);
 			} catch (TargetInvocationException e) {
-				Debug.LogError (message + " of " + b.GetType ().Name + " on " + b.name + ": " + e.InnerException);
+				Debug.LogError (e.InnerException.GetType ().Name + " in " + message + " of " + b.GetType ().Name + " on " + b.name + ": " + e.InnerException.Message);
 			}
 		}
 

@@ -98,6 +98,8 @@ namespace UnityEngine
 			return null;
 		}
 
+		public T[] GetComponents<T> () where T : class { return components.OfType<T> ().ToArray (); }
+
 		public static GameObject Find (string name)
 		{
 			return Engine.objects.FirstOrDefault (o => o.name == name && o.activeInHierarchy);
@@ -225,7 +227,16 @@ namespace UnityEngine
 			waitingFor = null;
 			while (!done && stack.Count > 0) {
 				IEnumerator top = stack.Peek ();
-				if (!top.MoveNext ()) {
+				bool more;
+				try {
+					more = top.MoveNext ();
+				} catch (Exception e) {
+					// as in Unity, an exception ends the coroutine and is logged; the game goes on
+					Debug.LogError (e.GetType ().Name + " in a coroutine of " + owner.GetType ().Name + ": " + e.Message);
+					done = true;
+					return;
+				}
+				if (!more) {
 					stack.Pop ();
 					if (stack.Count == 0) done = true;
 					continue;

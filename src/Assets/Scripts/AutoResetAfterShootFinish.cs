@@ -1,6 +1,6 @@
 using UnityEngine;
 
-// Ends a turn once its ball has stopped, left the pitch or flown long enough: a miss costs a ball, then the next turn starts.
+// Ends a turn once its ball has stopped or left the pitch (and the keeper has landed), or has flown long enough: a miss costs a ball, then the next turn starts.
 public class AutoResetAfterShootFinish : MonoBehaviour {
 
 	public ShootAI shoot;
@@ -9,6 +9,7 @@ public class AutoResetAfterShootFinish : MonoBehaviour {
 	public GamePlay_ gp2;
 	public GoalKeeper_ gk2;
 
+	public float minUcusSuresi = 1.5f;
 	public float maxUcusSuresi = 4f;
 	private float ucusSuresi;
 
@@ -19,8 +20,9 @@ public class AutoResetAfterShootFinish : MonoBehaviour {
 		}
 		ucusSuresi += Time.deltaTime;
 		Vector3 p = shoot.transform.position;
-		bool durdu = ucusSuresi > 0.5f && shoot.GetComponent<Rigidbody> ().velocity.sqrMagnitude < 0.01f;
-		if (durdu || ucusSuresi > maxUcusSuresi || p.y < -1f || p.z > 3f || Mathf.Abs (p.x) > 20f) {
+		bool durdu = shoot.GetComponent<Rigidbody> ().velocity.sqrMagnitude < 0.01f;
+		bool disarida = p.y < -1f || p.z > 3f || Mathf.Abs (p.x) > 20f;
+		if ((ucusSuresi > minUcusSuresi && (durdu || disarida)) || ucusSuresi > maxUcusSuresi) {
 			turnFinished ();
 		}
 	}

@@ -1,0 +1,5 @@
+public static partial class Scenes
+{
+	static void FreeKick () { }
+	static void Penalty () { }
+}
