@@ -1,5 +1,0 @@
-public static partial class Scenes
-{
-	static void FreeKick () { }
-	static void Penalty () { }
-}
