@@ -45,7 +45,7 @@ public static class Host
 		Print (output);
 	}
 
-	static void Do (string action, TextWriter output)
+	public static void Do (string action, TextWriter output)
 	{
 		int eq = action.IndexOf ('=');
 		string verb = eq < 0 ? action : action.Substring (0, eq);

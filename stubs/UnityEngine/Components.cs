@@ -180,14 +180,16 @@ namespace UnityEngine
 		static void Triggers (List<Collider> colliders)
 		{
 			var now = new HashSet<Tuple<Collider, Collider>> ();
-			for (int i = 0; i < colliders.Count; i++)
-				for (int j = i + 1; j < colliders.Count; j++) {
-					Collider a = colliders [i], b = colliders [j];
-					if (!a.isTrigger && !b.isTrigger) continue;
-					Rigidbody ra = a.attachedRigidbody, rb = b.attachedRigidbody;
-					if ((ra == null && rb == null) || ra == rb) continue;
-					if (Overlap (a, b)) now.Add (Tuple.Create (a, b));
+			var bodies = colliders.ToDictionary (c => c, c => c.attachedRigidbody);
+			for (int i = 0; i < colliders.Count; i++) {
+				Collider a = colliders [i];
+				if (bodies [a] == null) continue;
+				for (int j = 0; j < colliders.Count; j++) {
+					Collider b = colliders [j];
+					if (i == j || (bodies [b] != null && j < i) || bodies [a] == bodies [b] || (!a.isTrigger && !b.isTrigger)) continue;
+					if (Overlap (a, b)) now.Add (j < i ? Tuple.Create (b, a) : Tuple.Create (a, b));
 				}
+			}
 			foreach (var p in now.Where (p => !touching.Contains (p)).ToList ()) Notify (p, "OnTriggerEnter");
 			foreach (var p in touching.Where (p => !now.Contains (p)).ToList ()) Notify (p, "OnTriggerExit");
 			touching.Clear ();

@@ -8,7 +8,8 @@ namespace UnityEngine.UI
 	public class Image : Graphic
 	{
 		public Sprite sprite;
-		public float fillAmount = 1f;
+		float _fillAmount = 1f;
+		public float fillAmount { get { return _fillAmount; } set { _fillAmount = Mathf.Clamp01 (value); } }
 	}
 
 	public class Slider : Behaviour
