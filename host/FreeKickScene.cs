@@ -12,19 +12,12 @@ public static partial class Scenes
 		Add<AudioSource> (controller);
 		GamePlay_ gp = Add<GamePlay_> (controller);
 
-		GameObject ball = Obj ("Ball_AI", null, 0, 0.11f, -22f);
-		Add<Rigidbody> (ball);
-		Add<ConstantForce> (ball);
-		Sphere (ball, 0.11f, false);
-		ShootAI shoot = Add<ShootAI> (ball);
+		ShootAI shoot = Ball (-22f);
 		shoot.gp2 = gp;
+		GameObject ball = shoot.gameObject;
+		GameObject predict = shoot.predictObj;
 		gp.ball = ball;
-		GameObject predict = Obj ("predictBall", null, 0, -10f, 0);
-		Add<Rigidbody> (predict).isKinematic = true;
-		Sphere (predict, 0.05f, true);
-		predictBall_ p = Add<predictBall_> (predict);
-		shoot.predictObj = predict;
-		Fill (p);
+		predictBall_ p = predict.GetComponent<predictBall_> ();
 
 		GameObject save = Obj ("savePoints");
 		string[] rows = { "sagalt_1_", "sagorta2_", "sagorta1_", "sagust2_", "sagust1_" };
@@ -85,12 +78,7 @@ public static partial class Scenes
 			"startInfoModes", 8, "loadingPanel", 3, "inGameTexts", 5, "inGameTextsText", 3, "pauseGamePanel", 8, "colorPlayer", 5, "colorGK", 5, "endGameTexts", 6));
 		gp.playerMultiplierObj.GetComponent<Image> ().fillAmount = 0;
 		gp.gkMultipilerObj.GetComponent<Image> ().fillAmount = 0;
-		Text (gp.loadingPanel [1], "LOADING...");
-		string[] count = { "3", "2", "1", "GO" };
-		for (int i = 0; i < 4; i++) {
-			Text (gp.startInfoModes [i], count [i]);
-			gp.startInfoModes [i].transform.localScale = Vector3.zero;
-		}
+		Count (gp.loadingPanel [1], gp.startInfoModes);
 		Text (gp.startInfoModes [5], "TIME ATTACK: SHOOT THROUGH THE ZONES BEFORE THE TIME RUNS OUT");
 		Text (gp.startInfoModes [6], "ARCADE: 10 BALLS, SHOOT THROUGH THE ZONES");
 		Text (gp.startInfoModes [7], "DON'T MISS: ONE MISS ENDS THE GAME");

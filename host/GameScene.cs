@@ -20,18 +20,11 @@ public static partial class Scenes
 		Fill (gp.s);
 		gp.debugMode = false;
 
-		GameObject ball = Obj ("Ball_AI", null, 0, 0.11f, -20f);
-		Add<Rigidbody> (ball);
-		Add<ConstantForce> (ball);
-		Sphere (ball, 0.11f, false);
-		gp.shootAI = Add<ShootAI> (ball);
+		gp.shootAI = Ball (-20f);
 		gp.shootAI.gp = gp;
-		GameObject predict = Obj ("predictBall", null, 0, -10f, 0);
-		Add<Rigidbody> (predict).isKinematic = true;
-		Sphere (predict, 0.05f, true);
-		predictBall_ p = Add<predictBall_> (predict);
-		gp.shootAI.predictObj = predict;
-		Fill (p);
+		GameObject ball = gp.shootAI.gameObject;
+		GameObject predict = gp.shootAI.predictObj;
+		predictBall_ p = predict.GetComponent<predictBall_> ();
 
 		// the keeper and the points over the goal mouth where he dives
 		GameObject save = Obj ("savePoints");
@@ -140,12 +133,7 @@ public static partial class Scenes
 		gp.playerMultiplierObj.GetComponent<Image> ().fillAmount = 0;
 		gp.playerUIScoreTextComponent = gp.playerUIScoreText [0].GetComponent<Text> ();
 		gp.playerUIScoreTextComponent.text = "000000";
-		Text (gp.loadingPanel [1], "LOADING...");
-		string[] count = { "3", "2", "1", "GO" };
-		for (int i = 0; i < 4; i++) {
-			Text (gp.startInfoModes [i], count [i]);
-			gp.startInfoModes [i].transform.localScale = Vector3.zero;
-		}
+		Count (gp.loadingPanel [1], gp.startInfoModes);
 		Text (gp.startInfoModes [5], "ARCADE: 10 BALLS, SCORE AS MUCH AS YOU CAN");
 		Text (gp.startInfoModes [6], "TIME ATTACK: 60 SECONDS, TARGETS ADD TIME");
 		Text (gp.startInfoModes [7], "DON'T MISS: ONE MISS ENDS THE GAME");
@@ -175,6 +163,32 @@ public static partial class Scenes
 	}
 
 	static Vector3? Box3 (float x, float y) { return new Vector3 (x, y, 0.05f); }
+
+	// The ball on its spot, and the predict object that ShootAI puts where the ball will cross the goal line.
+	static ShootAI Ball (float z)
+	{
+		GameObject ball = Obj ("Ball_AI", null, 0, 0.11f, z);
+		Add<Rigidbody> (ball);
+		Add<ConstantForce> (ball);
+		Sphere (ball, 0.11f, false);
+		ShootAI shoot = Add<ShootAI> (ball);
+		shoot.predictObj = Obj ("predictBall", null, 0, -10f, 0);
+		Add<Rigidbody> (shoot.predictObj).isKinematic = true;
+		Sphere (shoot.predictObj, 0.05f, true);
+		Fill (Add<predictBall_> (shoot.predictObj));
+		return shoot;
+	}
+
+	// The loading text and the 3-2-1-GO count, which scales up one by one.
+	static void Count (GameObject loading, GameObject[] startInfoModes)
+	{
+		Text (loading, "LOADING...");
+		string[] count = { "3", "2", "1", "GO" };
+		for (int i = 0; i < 4; i++) {
+			Text (startInfoModes [i], count [i]);
+			startInfoModes [i].transform.localScale = Vector3.zero;
+		}
+	}
 
 	static void SavePoint (GameObject parent, string name, float x, float y, float w, float h)
 	{
