@@ -38,6 +38,7 @@ public static class Host
 		logShown = 0;
 		Scenes.Register ();
 		Engine.LoadSceneNow (SceneIndex [scene]);
+		Engine.Frame ();
 		foreach (string action in actions) {
 			if (Engine.QuitRequested) break;
 			Do (action, output);

@@ -74,8 +74,8 @@ public class GameTests : Play
 	[Fact]
 	public void G3_ABonusTargetMultipliesTheGoalForOneTurn ()
 	{
+		// placed before the first turn ends, when no bonus roams yet
 		Start ("Arcade");
-		gp.resetBonuses ();
 		GameObject bonus = gp.bonusObjects [1];
 		bonus.transform.position = new Vector3 (2.5f, 2f, -0.122f);
 		bonus.SetActive (true);
@@ -84,7 +84,7 @@ public class GameTests : Play
 		Assert.Equal (1, gp.takenBonus);
 		Assert.Equal (1, gp.bonusMultiplier);
 
-		gp.resetBonuses ();
+		Start ("Arcade");
 		bonus = gp.bonusObjects [5];
 		bonus.transform.position = new Vector3 (-2.5f, 2f, -0.122f);
 		bonus.SetActive (true);
