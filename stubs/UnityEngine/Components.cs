@@ -49,7 +49,6 @@ namespace UnityEngine
 		public string state = "";
 		public void SetTrigger (string name) { triggers.Add (name); }
 		public void SetBool (string name, bool value) { bools [name] = value; }
-		public bool GetBool (string name) { bool b; return bools.TryGetValue (name, out b) && b; }
 		public void Play (string stateName) { state = stateName; }
 		public AnimatorClipInfo[] GetCurrentAnimatorClipInfo (int layerIndex) { return new[] { new AnimatorClipInfo { weight = 1f } }; }
 		public void SetIKPosition (AvatarIKGoal goal, Vector3 position) { }

@@ -96,11 +96,7 @@ namespace UnityEngine
 		public static float Clamp01 (float v) { return Clamp (v, 0f, 1f); }
 		public static float Repeat (float t, float length) { return Clamp (t - (float)Math.Floor (t / length) * length, 0f, length); }
 		public static float Sqrt (float f) { return (float)Math.Sqrt (f); }
-		public static float Sin (float f) { return (float)Math.Sin (f); }
-		public static float Cos (float f) { return (float)Math.Cos (f); }
-		public static float Pow (float f, float p) { return (float)Math.Pow (f, p); }
 		public static float Max (float a, float b) { return Math.Max (a, b); }
-		public static float Min (float a, float b) { return Math.Min (a, b); }
 	}
 
 	public class AnimationCurve

@@ -152,7 +152,6 @@ namespace UnityEngine
 		public int childCount { get { return children.Count; } }
 		public Transform GetChild (int i) { return children [i]; }
 		public Transform FindChild (string n) { return children.FirstOrDefault (c => c.name == n); }
-		public Transform Find (string n) { return FindChild (n); }
 
 		// World values add the parents' offsets; parents' rotation and scale do not turn or stretch their children here.
 		public Vector3 position {
@@ -164,7 +163,6 @@ namespace UnityEngine
 			set { localEulerAngles = Quaternion.Euler (_parent == null ? value : value - _parent.eulerAngles).eulerAngles; }
 		}
 		public Quaternion rotation { get { return Quaternion.Euler (eulerAngles); } set { eulerAngles = value.eulerAngles; } }
-		public Quaternion localRotation { get { return Quaternion.Euler (localEulerAngles); } set { localEulerAngles = value.eulerAngles; } }
 		public Vector3 lossyScale { get { return _parent == null ? localScale : Vector3.Scale (_parent.lossyScale, localScale); } }
 
 		public void LookAt (Vector3 target)
@@ -188,7 +186,6 @@ namespace UnityEngine
 	public class Behaviour : Component
 	{
 		public bool enabled = true;
-		public bool isActiveAndEnabled { get { return enabled && gameObject.activeInHierarchy; } }
 	}
 
 	public class YieldInstruction { }
@@ -306,7 +303,6 @@ namespace UnityEngine
 		{
 			foreach (Coroutine c in coroutines.Where (c => c.root == routine).ToList ()) Stop (c);
 		}
-		public void StopCoroutine (Coroutine routine) { if (routine != null) Stop (routine); }
 		public void StopAllCoroutines () { foreach (Coroutine c in coroutines.ToList ()) Stop (c); }
 
 		void Stop (Coroutine c)
