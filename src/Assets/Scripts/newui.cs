@@ -66,13 +66,27 @@ public partial class newui : MonoBehaviour { public void formaSol () { clickSoun
 // The inspector fields of the menu's UI handler, shared by all the parts of newui.
 public partial class newui
 {
-	public GameObject[] ballDescription, ballNani, ballSecPanel, blackfadeObj, changingactionbuttons, disclaimerObjs, formSecPanel, goldObjs, missionCompleteds, missionDescriptions, missionGetRewardButtons, missionGoldAmounts, missionMedalTextures, missionNumbers, missionPlayButtons, missionRows, missionSkipButtons, missionsObjs, missionXpAmounts, nearShadows, profileImageSkinHeads, resetGameObj, selectButtons, settingsObjs, settingsTexts, skipLowerObjs, skipMissionsObjs, textsUI, ticketObjs, wannaCloseObjs, WatchVideoObjs;
-	public GameObject arcadeBackground, arcadeImage, arcadeText, backgroundImage, bg_divider, camera, canvas, canvas2, canvasLive, challengeBackground, challengeImage, challengeText, currentLevelText, currentLevelText2, currentMode2, currentNick2, dontmissBackground, dontmissImage, dontmissText, goalkeeperBackground, goalkeeperImage, goalkeeperText, mainCamera, model3dBackground, multiLockedImage, nextReachXpText, practiseBackground, practiseImage, practiseText, skipDescription, skipDescriptionLower, soccerPlayer, soccerPlayer3DUI, soccerPlayer3DUIFormModel, specialMove_1Ball, timeAttackBackground, timeAttackImage, timeAttackText, usernameReal, xplevelBar;
-	public bool backgroundAccelerate, canCloseBuyGold, canCloseDisclaimer, canCloseMissions, canCloseResetGame, canCloseSettings, canCloseSkipLower, canCloseSkipMissions, canCloseTicket, canCloseWannaClose, canCloseWatchVideo, inBallChanging, inBuyGold, inBuyTicket, inChangingRoom, inDisclaimer, inFirstMenu, inFormChanging, inMissions, inResetGame, inSettings, inskipLower, inskipMissions, inWannaClose, inWatchVideo, levelUpped;
+	public GameObject[] ballDescription, ballNani, ballSecPanel, blackfadeObj, changingactionbuttons, disclaimerObjs, formSecPanel, goldObjs;
+	public GameObject[] missionCompleteds, missionDescriptions, missionGetRewardButtons, missionGoldAmounts, missionMedalTextures, missionNumbers, missionPlayButtons, missionRows;
+	public GameObject[] missionSkipButtons, missionsObjs, missionXpAmounts, nearShadows, profileImageSkinHeads, resetGameObj, selectButtons, settingsObjs;
+	public GameObject[] settingsTexts, skipLowerObjs, skipMissionsObjs, textsUI, ticketObjs, wannaCloseObjs, WatchVideoObjs;
+	public GameObject arcadeBackground, arcadeImage, arcadeText, backgroundImage, bg_divider, camera, canvas, canvas2;
+	public GameObject canvasLive, challengeBackground, challengeImage, challengeText, currentLevelText, currentLevelText2, currentMode2, currentNick2;
+	public GameObject dontmissBackground, dontmissImage, dontmissText, goalkeeperBackground, goalkeeperImage, goalkeeperText, mainCamera, model3dBackground;
+	public GameObject multiLockedImage, nextReachXpText, practiseBackground, practiseImage, practiseText, skipDescription, skipDescriptionLower, soccerPlayer;
+	public GameObject soccerPlayer3DUI, soccerPlayer3DUIFormModel, specialMove_1Ball, timeAttackBackground, timeAttackImage, timeAttackText, usernameReal, xplevelBar;
+	public bool backgroundAccelerate, canCloseBuyGold, canCloseDisclaimer, canCloseMissions, canCloseResetGame, canCloseSettings, canCloseSkipLower, canCloseSkipMissions;
+	public bool canCloseTicket, canCloseWannaClose, canCloseWatchVideo, inBallChanging, inBuyGold, inBuyTicket, inChangingRoom, inDisclaimer;
+	public bool inFirstMenu, inFormChanging, inMissions, inResetGame, inSettings, inskipLower, inskipMissions, inWannaClose;
+	public bool inWatchVideo, levelUpped;
 	public bool[] ballTekRenkmi, formalarLockStatus, toplarLockStatus, topOzelligiVarmi;
 	public int currentMissionGainGold, currentMissionGainXp, oldGoldValue;
 	public int[] ballFiyatListesiGoldint, formaFiyatListesiGoldint;
-	public float arcadeBGAnimTime, arcadeBGWaitTime_Start, arcadeImageAnimTime, arcadeImageWaitTime_Start, arcadeTextAnimTime, arcadeTextWaitTime_Start, challengeBGAnimTime, challengeBGWaitTime_Start, challengeImageAnimTime, challengeImageWaitTime_Start, challengeTextAnimTime, challengeTextWaitTime_Start, completedMissionOpacity, dontmissBGAnimTime, dontmissBGWaitTime_Start, dontmissImageAnimTime, dontmissImageWaitTime_Start, dontmissTextAnimTime, dontmissTextWaitTime_Start, goalkeeperBGAnimTime, goalkeeperBGWaitTime_Start, goalkeeperImageAnimTime, goalkeeperImageWaitTime_Start, goalkeeperTextAnimTime, goalkeeperTextWaitTime_Start, model3DBGAnimTime, model3DBGWaitTime_Start, practiseBGAnimTime, practiseBGWaitTime_Start, practiseImageAnimTime, practiseImageWaitTime_Start, practiseTextAnimTime, practiseTextWaitTime_Start, timeAttackBGAnimTime, timeAttackBGWaitTime_Start, timeAttackImageAnimTime, timeAttackImageWaitTime_Start, timeAttackTextAnimTime, timeAttackTextWaitTime_Start;
+	public float arcadeBGAnimTime, arcadeBGWaitTime_Start, arcadeImageAnimTime, arcadeImageWaitTime_Start, arcadeTextAnimTime, arcadeTextWaitTime_Start, challengeBGAnimTime, challengeBGWaitTime_Start;
+	public float challengeImageAnimTime, challengeImageWaitTime_Start, challengeTextAnimTime, challengeTextWaitTime_Start, completedMissionOpacity, dontmissBGAnimTime, dontmissBGWaitTime_Start, dontmissImageAnimTime;
+	public float dontmissImageWaitTime_Start, dontmissTextAnimTime, dontmissTextWaitTime_Start, goalkeeperBGAnimTime, goalkeeperBGWaitTime_Start, goalkeeperImageAnimTime, goalkeeperImageWaitTime_Start, goalkeeperTextAnimTime;
+	public float goalkeeperTextWaitTime_Start, model3DBGAnimTime, model3DBGWaitTime_Start, practiseBGAnimTime, practiseBGWaitTime_Start, practiseImageAnimTime, practiseImageWaitTime_Start, practiseTextAnimTime;
+	public float practiseTextWaitTime_Start, timeAttackBGAnimTime, timeAttackBGWaitTime_Start, timeAttackImageAnimTime, timeAttackImageWaitTime_Start, timeAttackTextAnimTime, timeAttackTextWaitTime_Start;
 	public string ballSelectStatus, formSelectStatus;
 	public string[] ballDescriptions, formaFiyatListesiGold, formaFiyatListesiMoney, topFiyatListesiGold, topFiyatListesiMoney;
 	public Texture[] formalar, Skins, toplar;
@@ -84,7 +98,16 @@ public partial class newui
 	public AsyncOperation async;
 	public Vector3 firstModelEulars;
 	public Ease easeCam;
-	public Tween goldTween, levelAnim1, levelAnim2, levelAnim3, levelAnim4, levelAnim5, t1, t2, t3, t4, t5, t6, t7, t8, t9, t10, t11, t12, t13, t14, t15, t16, tfirst1, tfirst2, tfirst3, tfirst4, tfirst5, tfirst6, tfirst7, tfirst8, tfirst9, tfirst10, tfirst11, tfirst12, tfirst13, tfirst14, tfirst15, tfirst16, tfirst17, tfirst18, tfirst19, tfirst20, tfirst21, tfirst22, tfirst23, tfirst24, tfirst25, tfirst26, tfirst27, tfirst28, tfirst29, tfirst30, tfirst31, tfirst32, tfirst33, tfirst34, tfirst35, tfirst36, tfirst37, tfirst38, tfirst39, tfirst40, tfirst41, tfirst42, tfirst43, tfirst44, tfirst45, tfirst46, tfirst47, tfirst48, tfirst49, tfirst50, tfirst51, tfirst52, tfirst53, tfirst54, tnear3, tnear4, tnear5, tnear6;
+	public Tween goldTween, levelAnim1, levelAnim2, levelAnim3, levelAnim4, levelAnim5, t1, t2;
+	public Tween t3, t4, t5, t6, t7, t8, t9, t10;
+	public Tween t11, t12, t13, t14, t15, t16, tfirst1, tfirst2;
+	public Tween tfirst3, tfirst4, tfirst5, tfirst6, tfirst7, tfirst8, tfirst9, tfirst10;
+	public Tween tfirst11, tfirst12, tfirst13, tfirst14, tfirst15, tfirst16, tfirst17, tfirst18;
+	public Tween tfirst19, tfirst20, tfirst21, tfirst22, tfirst23, tfirst24, tfirst25, tfirst26;
+	public Tween tfirst27, tfirst28, tfirst29, tfirst30, tfirst31, tfirst32, tfirst33, tfirst34;
+	public Tween tfirst35, tfirst36, tfirst37, tfirst38, tfirst39, tfirst40, tfirst41, tfirst42;
+	public Tween tfirst43, tfirst44, tfirst45, tfirst46, tfirst47, tfirst48, tfirst49, tfirst50;
+	public Tween tfirst51, tfirst52, tfirst53, tfirst54, tnear3, tnear4, tnear5, tnear6;
 
 	void Start ()
 	{
