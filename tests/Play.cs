@@ -39,7 +39,7 @@ public abstract class Play : IDisposable
 
 	protected static T Find<T> () where T : class { return Engine.Objects.SelectMany (o => o.GetComponents<T> ()).First (); }
 
-	protected static GameObject Obj (string name) { return Engine.Objects.First (o => o.name == name); }
+	protected static GameObject Obj (string name) { return Build.Find (name); }
 
 	protected static string Text (string name) { return Obj (name).GetComponent<Text> ().text; }
 

@@ -42,9 +42,14 @@ namespace DG.Tweening
 		}
 
 		// Start values are taken when the tween first runs, as DOTween does.
-		internal void Update (float dt)
+		void Begin ()
 		{
 			if (!started) { started = true; if (begin != null) begin (); }
+		}
+
+		internal void Update (float dt)
+		{
+			Begin ();
 			elapsed += dt;
 			float t = duration <= 0 ? 1 : Math.Min (1f, elapsed / duration);
 			apply (t);
@@ -53,7 +58,7 @@ namespace DG.Tweening
 
 		internal void Complete ()
 		{
-			if (!started) { started = true; if (begin != null) begin (); }
+			Begin ();
 			apply (1);
 		}
 	}

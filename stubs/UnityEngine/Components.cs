@@ -68,16 +68,12 @@ namespace UnityEngine
 	{
 		public float volume = 1f;
 		public AudioClip clip;
-		public bool isPlaying { get; private set; }
-		public readonly List<string> played = new List<string> ();
 		public void PlayOneShot (AudioClip clip) { Record (clip); }
-		public void Play () { isPlaying = true; Record (clip); }
-		public void Stop () { isPlaying = false; }
+		public void Play () { Record (clip); }
+		public void Stop () { }
 		void Record (AudioClip c)
 		{
-			string n = c == null ? "(none)" : c.name;
-			played.Add (n);
-			Engine.Log.Add ("sound: " + n + " (" + name + (enabled && volume > 0f ? "" : ", muted") + ")");
+			Engine.Log.Add ("sound: " + (c == null ? "(none)" : c.name) + " (" + name + (enabled && volume > 0f ? "" : ", muted") + ")");
 		}
 	}
 
@@ -121,6 +117,7 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool isTrigger, enabled = true;
+		public Vector3 center;
 		public Rigidbody attachedRigidbody {
 			get {
 				for (Transform t = transform; t != null; t = t.parent) {
@@ -130,19 +127,17 @@ namespace UnityEngine
 				return null;
 			}
 		}
-		internal Vector3 Center (Vector3 local) { return transform.position + Vector3.Scale (local, transform.lossyScale); }
+		internal Vector3 WorldCenter { get { return transform.position + Vector3.Scale (center, transform.lossyScale); } }
 	}
 
 	public class SphereCollider : Collider
 	{
-		public Vector3 center;
 		public float radius = 0.5f;
 		internal float WorldRadius { get { Vector3 s = transform.lossyScale; return radius * Math.Max (Math.Abs (s.x), Math.Max (Math.Abs (s.y), Math.Abs (s.z))); } }
 	}
 
 	public class BoxCollider : Collider
 	{
-		public Vector3 center;
 		public Vector3 size = Vector3.one;
 		internal Vector3 HalfSize { get { Vector3 s = Vector3.Scale (size, transform.lossyScale) * 0.5f; return new Vector3 (Math.Abs (s.x), Math.Abs (s.y), Math.Abs (s.z)); } }
 	}
@@ -161,6 +156,7 @@ namespace UnityEngine
 		{
 			List<Collider> colliders = Engine.objects.Where (o => o.activeInHierarchy).SelectMany (o => o.components.OfType<Collider> ()).Where (c => c.enabled).ToList ();
 			List<Rigidbody> bodies = Engine.objects.Where (o => o.activeInHierarchy).SelectMany (o => o.components.OfType<Rigidbody> ()).ToList ();
+			var attached = colliders.ToDictionary (c => c, c => c.attachedRigidbody);
 			float h = dt / SubSteps;
 			for (int s = 0; s < SubSteps; s++) {
 				foreach (Rigidbody r in bodies) {
@@ -172,14 +168,13 @@ namespace UnityEngine
 					r.velocity += a * h;
 					r.transform.position += r.velocity * h;
 				}
-				if (h > 0 || s == 0) Triggers (colliders);
+				if (h > 0 || s == 0) Triggers (colliders, attached);
 			}
 		}
 
-		static void Triggers (List<Collider> colliders)
+		static void Triggers (List<Collider> colliders, Dictionary<Collider, Rigidbody> bodies)
 		{
 			var now = new HashSet<Tuple<Collider, Collider>> ();
-			var bodies = colliders.ToDictionary (c => c, c => c.attachedRigidbody);
 			for (int i = 0; i < colliders.Count; i++) {
 				Collider a = colliders [i];
 				if (bodies [a] == null) continue;
@@ -207,19 +202,19 @@ namespace UnityEngine
 			if (a is BoxCollider && b is SphereCollider) return Overlap (b, a);
 			SphereCollider sa = a as SphereCollider;
 			if (sa != null) {
-				Vector3 c = sa.Center (sa.center);
+				Vector3 c = sa.WorldCenter;
 				SphereCollider sb = b as SphereCollider;
 				if (sb != null) {
 					float r = sa.WorldRadius + sb.WorldRadius;
-					return (c - sb.Center (sb.center)).sqrMagnitude <= r * r;
+					return (c - sb.WorldCenter).sqrMagnitude <= r * r;
 				}
 				BoxCollider bb = (BoxCollider)b;
-				Vector3 bc = bb.Center (bb.center), hs = bb.HalfSize;
+				Vector3 bc = bb.WorldCenter, hs = bb.HalfSize;
 				Vector3 q = new Vector3 (Mathf.Clamp (c.x, bc.x - hs.x, bc.x + hs.x), Mathf.Clamp (c.y, bc.y - hs.y, bc.y + hs.y), Mathf.Clamp (c.z, bc.z - hs.z, bc.z + hs.z));
 				return (c - q).sqrMagnitude <= sa.WorldRadius * sa.WorldRadius;
 			}
 			BoxCollider ba = (BoxCollider)a, bx = (BoxCollider)b;
-			Vector3 d = ba.Center (ba.center) - bx.Center (bx.center), e = ba.HalfSize + bx.HalfSize;
+			Vector3 d = ba.WorldCenter - bx.WorldCenter, e = ba.HalfSize + bx.HalfSize;
 			return Math.Abs (d.x) <= e.x && Math.Abs (d.y) <= e.y && Math.Abs (d.z) <= e.z;
 		}
 	}

@@ -127,7 +127,7 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; private set; }
 		internal void Attach (GameObject go) { gameObject = go; }
-		internal Component Copy () { Component c = (Component)MemberwiseClone (); return c; }
+		internal virtual Component Copy () { return (Component)MemberwiseClone (); }
 		public Transform transform { get { return gameObject.transform; } }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
@@ -266,8 +266,17 @@ namespace UnityEngine
 
 	public class MonoBehaviour : Behaviour
 	{
-		internal readonly List<Coroutine> coroutines = new List<Coroutine> ();
+		internal List<Coroutine> coroutines = new List<Coroutine> ();
 		internal bool started;
+
+		// A copy starts afresh: no coroutines of the original, and its own Start still to come.
+		internal override Component Copy ()
+		{
+			MonoBehaviour m = (MonoBehaviour)base.Copy ();
+			m.coroutines = new List<Coroutine> ();
+			m.started = false;
+			return m;
+		}
 
 		public static void print (object message) { Debug.Log (message); }
 
