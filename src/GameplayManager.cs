@@ -1948,7 +1948,7 @@ public class GameplayManager : MonoBehaviour {
 				}
 			}
 			pauseGamePanel[4].gameObject.GetComponent<Text>().text = gklevel.ToString();
-			pauseGamePanel[5].gameObject.GetComponent<Text> ().text = PlayerPrefs.GetInt ("arcadeHighScore").ToString ("D6");
+			pauseGamePanel[5].gameObject.GetComponent<Text> ().text = PlayerPrefs.GetInt ("dontmissHighScore").ToString ("D6");
 			pauseGamePanel [9].gameObject.GetComponent<Text> ().text = myPointGlobal_.ToString ("D6");
 			yield return new WaitForSeconds (0.3f);
 			Time.timeScale = 0;

@@ -461,6 +461,7 @@ public partial class newui : MonoBehaviour {
 		else
 		{
 			settingsTexts[3].GetComponent<Text>().text = "ON";
+			clickSoundSource.volume = 1;
 			PlayerPrefs.SetInt ("soundfxStatus_", 0);
 			clickSoundPlay ();
 		}

@@ -62,13 +62,15 @@ public class GameTests : Play
 	}
 
 	[Fact]
-	public void G2_ACurvedSwipeCurlsTheBall ()
+	public void G2_ASwipeBowedLeftCurlsTheBallRightAndBowedRightCurlsItLeft ()
 	{
 		Start ("Arcade");
-		Then ("swipe=640,100,800,300,0.2,80", "wait=0.5");
+		Then ("swipe=640,100,800,300,0.2,-80", "wait=0.5");
 		Assert.InRange (gp.shootAI.predictObj.transform.position.x, 3f, 3.3f);
 		Then ("wait=1.5");
 		Assert.Equal (30, gp.myPointGlobal_);
+		Then ("swipe=640,100,800,300,0.2,80", "wait=0.5");
+		Assert.InRange (gp.shootAI.predictObj.transform.position.x, 0.6f, 0.9f);
 	}
 
 	[Fact]
@@ -104,8 +106,10 @@ public class GameTests : Play
 		Assert.Equal (90, gp.myPointGlobal_);
 		Assert.Equal (1, gp.hitYellowTargetCount);
 		Assert.InRange (gp.myCurrentTime, left, left + 1);
+		float zoneX = gp.targetZone.transform.position.x;
 		Then (Wide, "wait=2");
 		Assert.Equal (2f, gp.totalShootCount);
+		Assert.NotEqual (zoneX, gp.targetZone.transform.position.x);
 		Then ("wait=60");
 		Assert.True (Shown ("extraUI5"));
 	}
@@ -235,11 +239,13 @@ public class GameTests : Play
 		Assert.Equal (0, gp.currentInARowGoalCombo);
 	}
 
-	[Fact]
-	public void CrossbarsPausePanelShowsItsHighScore ()
+	[Theory]
+	[InlineData ("Crossbar", "crossbarHighScore")]
+	[InlineData ("DontMiss", "dontmissHighScore")]
+	public void ThePausePanelShowsTheModesHighScore (string mode, string key)
 	{
-		PlayerPrefs.SetInt ("crossbarHighScore", 120);
-		Start ("Crossbar");
+		Prefs ("arcadeHighScore", 300, key, 120);
+		Start (mode);
 		Then ("click=PauseGame", "wait=1");
 		Assert.Equal ("000120", Text ("pauseGamePanel5"));
 	}

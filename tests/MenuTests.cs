@@ -115,6 +115,8 @@ public class MenuTests : Play
 		Run ("menu", "wait=1");
 		Assert.Equal ("OFF", Text ("settingsTexts3"));
 		Assert.Equal ("PORTUGUES", Text ("settingsTexts0"));
+		Then ("click=settingsButton", "wait=0.5", "click=soundfxToggle");
+		Assert.Equal (1f, Find<newui> ().clickSoundSource.volume);
 	}
 
 	[Fact]

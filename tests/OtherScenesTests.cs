@@ -70,6 +70,27 @@ public class FreeKickTests : Play
 	}
 
 	[Fact]
+	public void TheKeeperIsBackOnHisSpotForTheNextShot ()
+	{
+		Start ("Arcade");
+		Then ("swipe=640,100,400,215", "wait=2.5", AtKeeper, "wait=2.5");
+		Assert.Equal (30, gp.myPointGlobal_);
+		Assert.Equal ("9", Text ("leftBallCountTextObj"));
+	}
+
+	[Fact]
+	public void DontMissAGoalKeepsTheBallAndAMissBringsTheOffer ()
+	{
+		Start ("DontMiss");
+		Then ("swipe=640,100,400,467", "wait=2.5");
+		Assert.Equal (1, gp.totalGoalCount);
+		Assert.Equal ("1", Text ("leftBallCountTextObjDontMiss"));
+		Assert.False (Shown ("ExtraPanelsUI"));
+		Then (Wide, "wait=3");
+		Assert.True (Shown ("ExtraPanelsUI"));
+	}
+
+	[Fact]
 	public void F4_PauseAndContinue ()
 	{
 		Start ("DontMiss");

@@ -12,17 +12,29 @@ public class AutoResetAfterShootFinish : MonoBehaviour {
 	public float minUcusSuresi = 1.5f;
 	public float maxUcusSuresi = 4f;
 	private float ucusSuresi;
+	private Vector3 kaleciKonum;
+	private bool cizgiyiGecti, kaleyeGirdi;
 
 	private void Update () {
 		if (!shoot.isShootingNow) {
 			ucusSuresi = 0f;
+			cizgiyiGecti = kaleyeGirdi = false;
 			return;
 		}
 		ucusSuresi += Time.deltaTime;
 		Vector3 p = shoot.transform.position;
 		bool durdu = shoot.GetComponent<Rigidbody> ().velocity.sqrMagnitude < 0.01f;
 		bool disarida = p.y < -1f || p.z > 3f || Mathf.Abs (p.x) > 20f;
-		if ((ucusSuresi > minUcusSuresi && (durdu || disarida)) || ucusSuresi > maxUcusSuresi) {
+		// where the ball crosses the goal line: under the bar and between the posts, unsaved, is a goal
+		if (p.z >= 0f && !cizgiyiGecti) {
+			cizgiyiGecti = true;
+			kaleyeGirdi = !shoot.kaleciKurtardi && Mathf.Abs (p.x) < 3.66f && p.y < 2.44f;
+		}
+		// the keeper has landed once his dive moves him no more
+		Vector3 k = gk2 != null ? gk2.transform.position : g.gk.transform.position;
+		bool kaleciYerde = k == kaleciKonum;
+		kaleciKonum = k;
+		if (kaleciYerde && ((ucusSuresi > minUcusSuresi && (durdu || disarida)) || ucusSuresi > maxUcusSuresi)) {
 			turnFinished ();
 		}
 	}
@@ -46,6 +58,8 @@ public class AutoResetAfterShootFinish : MonoBehaviour {
 				gp2.TimeAttack_goalKeeperXPGain (0.15f);
 			} else if (gp2.GameMode == "Arcade") {
 				gp2.ballMiss ();
+			} else if (gp2.GameMode == "DontMiss" && kaleyeGirdi) {
+				gp2.totalGoalCount++;
 			} else if (gp2.GameMode == "DontMiss") {
 				gp2.ballMissDontMiss ();
 			}

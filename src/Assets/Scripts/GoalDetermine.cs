@@ -91,6 +91,7 @@ public class GoalDetermine : MonoBehaviour {
 		gp.bonusMultiplier = 1;
 		gp.resetBonuses ();
 		gp.bonusInstantiater ();
+		gp.resetTargetZone ();
 		gp.targetZoneHandler ();
 	}
 }

@@ -61,15 +61,15 @@ public class ShootAI : MonoBehaviour {
 		}
 	}
 
-	// Aims where the swipe points on the goal line; a quicker swipe flies there sooner, the falso bends it sideways.
+	// Aims where the swipe points on the goal line; a quicker swipe flies there sooner, the falso bends it toward the inside of the swipe's bow.
 	private void shoot () {
 		float sure = Mathf.Clamp (0.45f + swipeTime, 0.6f, 1.4f);
 		Vector3 hedef = new Vector3 (topNoktasi.x + swipe.x * pikselMetreX, Mathf.Max (0.11f, (swipe.y - 100f) * pikselMetreY), 0f);
 
 		float falso = 0f;
-		if (sagDisFalso || sagIcFalso) {
+		if (sagDisFalso || solIcFalso) {
 			falso = falsoMesafe;
-		} else if (solDisFalso || solIcFalso) {
+		} else if (sagIcFalso || solDisFalso) {
 			falso = -falsoMesafe;
 		}
 		sagDisFalso = false;
