@@ -74,8 +74,12 @@ public static partial class Scenes
 		gp.ballTekRenkmi = Each (20, i => i % 2 == 0);
 		gp.formalar = Textures ("forma", 20);
 		gp.kaleciFormalar = Textures ("kaleciForma", 8);
+		gp.colorPlayer = Colors (5);
+		gp.colorGK = Colors (5);
+		// the Arcade ball counter, which GamePlay_ writes under both names
+		gp.leftBallCountTextObj = gp.leftBallCountTextObjArcade = Obj ("leftBallCountTextObj");
 		Fill (gp, Sizes ("ballNani", 2, "kaleFileler", 2, "adsBoards", 5, "seyirciler", 2, "playerUIScoreText", 3, "playerUINameText", 1,
-			"startInfoModes", 8, "loadingPanel", 3, "inGameTexts", 5, "inGameTextsText", 3, "pauseGamePanel", 8, "colorPlayer", 5, "colorGK", 5, "endGameTexts", 6));
+			"startInfoModes", 8, "loadingPanel", 3, "inGameTexts", 5, "inGameTextsText", 3, "pauseGamePanel", 8, "endGameTexts", 6));
 		gp.playerMultiplierObj.GetComponent<Image> ().fillAmount = 0;
 		gp.gkMultipilerObj.GetComponent<Image> ().fillAmount = 0;
 		Count (gp.loadingPanel [1], gp.startInfoModes);

@@ -123,8 +123,10 @@ public static partial class Scenes
 		gp.formalar = Textures ("forma", 20);
 		gp.kaleciFormalar = Textures ("kaleciForma", 8);
 		gp.Skins = Textures ("skin", 4);
+		gp.colorInfoBars = Colors (5);
+		gp.colorGK = Colors (8);
 		Fill (gp, Sizes ("loadingPanel", 3, "fireWorks", 2, "ballNani", 4, "sneakyBalls", 4, "adsBoards", 5, "adsBoardsTop", 2,
-			"startInfoModes", 10, "inGameTexts", 6, "playerUIScoreText", 3, "maskedAreas", 1, "colorInfoBars", 5, "colorGK", 8,
+			"startInfoModes", 10, "inGameTexts", 6, "playerUIScoreText", 3, "maskedAreas", 1,
 			"extraUI", 7, "pauseGamePanel", 11, "endGamePanel", 14, "pausePanelMissionsExtra", 6, "missionSucceedPanel", 4, "missionFailedPanel", 3));
 		gk.sneakyBall1 = gp.sneakyBalls [0];
 		gk.sneakyBall2 = gp.sneakyBalls [1];
@@ -139,6 +141,7 @@ public static partial class Scenes
 		Text (gp.startInfoModes [7], "DON'T MISS: ONE MISS ENDS THE GAME");
 		Text (gp.startInfoModes [8], "CROSSBAR: HIT THE CROSSBAR");
 		Obj ("missionInfoText", gp.startInfoModes [9]);
+		Under ("startInfoModes4", Range ("startInfoModes", 5, 9));
 		Obj ("GkUpgraded", gp.inGameTexts [0]);
 		Text (gp.extraUI [2], "WATCH A VIDEO FOR +1 BALL");
 		Text (gp.extraUI [5], "WATCH A VIDEO FOR +10 SECONDS");

@@ -5,7 +5,7 @@ using static Build;
 
 public static partial class Scenes
 {
-	// The penalty game's menu: splash, Play, Tournament (eight, the last seven locked), Practise and settings.
+	// The penalty game's menu: splash, Play, Tournament (nine, the last eight locked), Practise and settings.
 	static void Penalty ()
 	{
 		GameObject handler = Obj ("GUIHANDLER");
@@ -21,7 +21,7 @@ public static partial class Scenes
 		Text (gui.TournamentPanel, "SELECT A TOURNAMENT");
 		Text (gui.loadingText, "LOADING");
 		Under ("settingsPanel", "soundfxToggle", "musicToggle");
-		for (int i = 1; i <= 8; i++) {
+		for (int i = 1; i <= 9; i++) {
 			GameObject t = Obj (i.ToString (), gui.TournamentPanel);
 			if (i > 1) gui.LockedList.Add (Obj ("Lock" + i, t));
 		}

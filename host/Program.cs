@@ -37,6 +37,11 @@ public static class Host
 		Engine.Reset ();
 		logShown = 0;
 		Scenes.Register ();
+		// a seed given first takes effect before the scene starts, so that the whole run repeats
+		if (actions.FirstOrDefault () != null && actions.First ().StartsWith ("seed=")) {
+			Do (actions.First (), output);
+			actions = actions.Skip (1);
+		}
 		Engine.LoadSceneNow (SceneIndex [scene]);
 		Engine.Frame ();
 		foreach (string action in actions) {

@@ -28,6 +28,9 @@ public static partial class Scenes
 
 	static Texture[] Textures (string name, int n) { return Each<Texture> (n, i => new Texture2D (name + i)); }
 
+	// Visible colours, from white to red.
+	static Color[] Colors (int n) { return Each (n, i => new Color (1, 1 - (float)i / n, 1 - (float)i / n)); }
+
 	static void Menu ()
 	{
 		GameObject handler = Obj ("UIHandler");

@@ -22,6 +22,7 @@ public class GameTests : Play
 	{
 		Start (mode);
 		Assert.Equal (shown, Text (counter));
+		Assert.Equal (1f, Obj (counter).GetComponent<Text> ().color.a);
 		Assert.True (gp.gameStarted);
 		Assert.True (gp.shootAI._enableTouch);
 		Assert.True (gp.MainCamera.GetComponent<Camera> ().enabled);
@@ -32,13 +33,13 @@ public class GameTests : Play
 	[Fact]
 	public void G1_AModesFirstGameExplainsItUntilSkipped ()
 	{
-		Prefs ("GameMode", "Arcade", "tutorialShowd", 1);
+		Prefs ("GameMode", "Crossbar", "tutorialShowd", 1);
 		Run ("game", "wait=3");
-		Assert.True (Shown ("startInfoModes5"));
+		Assert.True (Shown ("startInfoModes8"));
 		Assert.False (gp.gameStarted);
 		Then ("click=skipInfoWaitIntro", "wait=0.5");
-		Assert.False (Shown ("startInfoModes5"));
-		Assert.Equal ("10", Text ("ArcadeleftBallCountTextObj"));
+		Assert.False (Shown ("startInfoModes8"));
+		Assert.Equal ("6", Text ("ArcadeleftBallCountTextObj"));
 	}
 
 	[Fact]

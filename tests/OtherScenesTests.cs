@@ -57,7 +57,7 @@ public class FreeKickTests : Play
 		Assert.True (Shown ("extraExtraUI"));
 		Then ("click=extraTimeYES", "wait=1");
 		Assert.Equal (19, PlayerPrefs.GetInt ("ticketCount"));
-		Assert.Equal ("1", Text ("leftBallCountTextObjArcade"));
+		Assert.Equal ("1", Text ("leftBallCountTextObj"));
 		Assert.True (gp.goNextTurnShoot);
 
 		PlayerPrefs.SetInt ("ticketCount", 0);
@@ -110,11 +110,12 @@ public class PenaltyAndIntroTests : Play
 	[Fact]
 	public void P1_ThePenaltyMenuStartsAGameOrATournamentAndKeepsItsSettings ()
 	{
-		PlayerPrefs.SetInt ("T2", 1);
+		Prefs ("T2", 1, "T9", 1);
 		Run ("penalty", "wait=1");
 		Assert.True (Shown ("splashPanel"));
 		Assert.StartsWith ("LOADING", Text ("loadingText"));
 		Assert.False (Shown ("Lock2"));
+		Assert.False (Shown ("Lock9"));
 		Then ("wait=2", "click=soundfxchangestatus", "click=musicchangestatus", "click=Rate");
 		Assert.False (Shown ("splashPanel"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("soundfxStatus"));
