@@ -456,6 +456,7 @@ public partial class newui : MonoBehaviour {
 	{
 		if (PlayerPrefs.GetInt ("soundfxStatus_") == 0) {
 			settingsTexts[3].GetComponent<Text>().text = "OFF";
+			clickSoundSource.volume = 0;
 			PlayerPrefs.SetInt ("soundfxStatus_", 1);
 		}
 		else

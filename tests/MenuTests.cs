@@ -106,6 +106,7 @@ public class MenuTests : Play
 		Assert.Equal (2, PlayerPrefs.GetInt ("weatherStatus_"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("languageStatus_"));
 		Assert.Equal (0f, Find<newui> ().menuSoundSource.volume);
+		Assert.Equal (0f, Find<newui> ().clickSoundSource.volume);
 
 		Then ("click=disclaimerButton", "wait=0.5");
 		Assert.True (Shown ("disclaimerObjs0"));
