@@ -821,8 +821,8 @@ public class GameplayManager : MonoBehaviour {
 	}
 
 	bool isAllBonusTweensNull(){
-		if ( (bonusx2Numerator == null) || (bonusx3Numerator == null) || (bonusx4Numerator == null) || (bonusx5Numerator == null)
-			|| (bonusx10Numerator == null) || (bonusExtraBallNumerator == null) || (bonusExtraTimeNumerator == null)) {
+		if ( (bonusx2Numerator == null) && (bonusx3Numerator == null) && (bonusx4Numerator == null) && (bonusx5Numerator == null)
+			&& (bonusx10Numerator == null) && (bonusExtraBallNumerator == null) && (bonusExtraTimeNumerator == null)) {
 			return true;
 		}
 		return false;
@@ -977,6 +977,15 @@ public class GameplayManager : MonoBehaviour {
 		tween.Kill (false);
 
 		incomingNumerator = bonusRoamer (bonusObj, incomingNumerator, false, tween);
+		switch (System.Array.IndexOf (bonusObjects, bonusObj)) {
+		case 0: bonusx2Numerator = incomingNumerator; break;
+		case 1: bonusx3Numerator = incomingNumerator; break;
+		case 2: bonusx4Numerator = incomingNumerator; break;
+		case 3: bonusx5Numerator = incomingNumerator; break;
+		case 4: bonusx10Numerator = incomingNumerator; break;
+		case 5: bonusExtraBallNumerator = incomingNumerator; break;
+		case 6: bonusExtraTimeNumerator = incomingNumerator; break;
+		}
 		StartCoroutine (incomingNumerator);
 	}
 
@@ -1190,6 +1199,7 @@ public class GameplayManager : MonoBehaviour {
 			targetZoneTween.Kill (false);
 
 			incomingNumerator = targetZoneRoamer(targetZone, incomingNumerator,false,targetZoneTween);
+			targetZoneNumerator = incomingNumerator;
 			StartCoroutine (incomingNumerator);
 		} else {
 			yield return null;

@@ -93,6 +93,13 @@ public class GameTests : Play
 		bonus.SetActive (true);
 		Then ("swipe=640,100,432,533", "wait=2");
 		Assert.Equal ("11", Text ("ArcadeleftBallCountTextObj"));
+
+		// a bonus that roams on past its first lap is gone once the turn ends, and stays gone
+		Start ("Arcade");
+		Then (Wide, "wait=25");
+		Assert.True (gp.bonusObjects [2].activeSelf);
+		Then (Wide, "wait=28");
+		Assert.DoesNotContain (gp.bonusObjects, b => b.activeSelf);
 	}
 
 	[Fact]

@@ -24,8 +24,9 @@ public class FreeKickTests : Play
 		Assert.True (Shown ("timeAttackUI"));
 		Assert.True (gp.MainCamera.GetComponent<Camera> ().enabled);
 		Assert.Equal (1.3f, gp.MainCamera.transform.position.y, 2);
+		float left = gp.myCurrentTime;
 		Then ("wait=3");
-		Assert.InRange (gp.myCurrentTime, 45f, 59f);
+		Assert.InRange (gp.myCurrentTime, left - 4f, left - 2f);
 	}
 
 	[Fact]

@@ -627,6 +627,9 @@ public class GamePlay_ : MonoBehaviour
 
 
 		shoot._enableTouch = true;
+		// already started at GO: stopped so that only one of each runs
+		StopCoroutine("myMultiplierProgress");
+		StopCoroutine ("myTimeAttackTimer");
 
 		if (GameMode == "TimeAttack") {
 			myPointGlobal_ = 0;
