@@ -1243,7 +1243,7 @@ public class GameplayManager : MonoBehaviour {
 				goalKeeperUIPanel.gameObject.GetComponent<RectTransform> ().DOScale (0.84f, 0.3f);
 				gkMultipilerTextObj.GetComponent<UnityEngine.UI.Text> ().text = "Level " + gklevel.ToString ();
 				HGoalie.GetComponent<HGoalie> ().gkLevel = gklevel;
-				StartCoroutine (hmmmahTweener ("GkUpgrade", inGameTexts[0].gameObject, 1.25f));
+				StartCoroutine (gkUpgradeTweener ("GkUpgrade", inGameTexts[0].gameObject, 1.25f));
 			} else {
 				gkMultipilerObj.GetComponent<Image> ().fillAmount = gkMultipilerObj.GetComponent<Image> ().fillAmount + amount;
 			}
@@ -1263,7 +1263,7 @@ public class GameplayManager : MonoBehaviour {
 		}
 	}
 
-	IEnumerator hmmmahTweener(string info, GameObject obj, float time){
+	IEnumerator gkUpgradeTweener(string info, GameObject obj, float time){
 		if (info == "GkUpgrade") {
 			float gkUpgradedTextY = -50f;
 			obj.GetComponent<RectTransform>().anchoredPosition = new Vector2 (-793f, gkUpgradedTextY);
@@ -1282,23 +1282,23 @@ public class GameplayManager : MonoBehaviour {
 	public void calculatePoints(int gainedPoint){
 
 		if (GameMode == "Arcade") {
-			StartCoroutine (hmmmahPointCalculator (gainedPoint));
+			StartCoroutine (pointCalculatorRoutin (gainedPoint));
 		}
 		if (GameMode == "TimeAttack") {
-			StartCoroutine (hmmmahPointCalculator (gainedPoint));
+			StartCoroutine (pointCalculatorRoutin (gainedPoint));
 		}
 
 		if (GameMode == "DontMiss") {
-			StartCoroutine (hmmmahPointCalculator (gainedPoint));
+			StartCoroutine (pointCalculatorRoutin (gainedPoint));
 		}
 
 		if (GameMode == "Crossbar") {
-			StartCoroutine (hmmmahPointCalculator (gainedPoint));
+			StartCoroutine (pointCalculatorRoutin (gainedPoint));
 		}
 
 	}
 
-	IEnumerator hmmmahPointCalculator(int gainedPoint){
+	IEnumerator pointCalculatorRoutin(int gainedPoint){
 
 		if (UnityEngine.PlayerPrefs.GetString ("GameMode") == "Arcade") {
 			playerUIScoreText [1].gameObject.GetComponent<RectTransform> ().anchoredPosition = new Vector2 (360f, -200.5f);

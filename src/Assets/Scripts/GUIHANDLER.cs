@@ -16,7 +16,7 @@ public class GUIHANDLER : MonoBehaviour
 
     public List<GameObject> LockedList = new List<GameObject>();
 
-    private bool flag = true;
+    private bool canClick = true;
 
     //Coroutines
 
@@ -119,7 +119,7 @@ public class GUIHANDLER : MonoBehaviour
             panel.GetComponent<CanvasGroup>().alpha += Time.deltaTime / time;
             yield return null;
         }
-        flag = true;
+        canClick = true;
     }
 
     IEnumerator FadeInSettings(GameObject panel)
@@ -131,7 +131,7 @@ public class GUIHANDLER : MonoBehaviour
             panel.GetComponent<CanvasGroup>().alpha += Time.deltaTime / time;
             yield return null;
         }
-        flag = true;
+        canClick = true;
     }
 
     IEnumerator startSplash()
@@ -143,19 +143,19 @@ public class GUIHANDLER : MonoBehaviour
     //Functions
     public void TournamentBack()
     {
-        if (flag == true)
+        if (canClick == true)
         {
             StartCoroutine("FadeOutTournamentBack", TournamentPanel);
-            flag = false;
+            canClick = false;
         }
     }
 
     public void SettingsBack()
     {
-        if (flag == true)
+        if (canClick == true)
         {
             StartCoroutine("FadeOutSettingsBack", settingsPanel);
-            flag = false;
+            canClick = false;
         }
     }
 
@@ -174,13 +174,13 @@ public class GUIHANDLER : MonoBehaviour
 
     public void TournamentSelect(GameObject obj)
     {
-        if (flag == true)
+        if (canClick == true)
         {
             print("Tournament Level = " + obj.name);
             PlayerPrefs.SetInt("CurrentTournament", int.Parse(obj.name));
             PlayerPrefs.SetInt("GKLevel", int.Parse(obj.name));
             StartCoroutine("FadeOutTournamentStart", TournamentPanel);
-            flag = false;
+            canClick = false;
         }
     }
 
@@ -195,31 +195,31 @@ public class GUIHANDLER : MonoBehaviour
 
     public void Play()
     {
-        if (flag == true)
+        if (canClick == true)
         {
             StartCoroutine("FadeOutPlay", menuPanel);
             PlayerPrefs.SetString("GameMode", "Normal");
-            flag = false;
+            canClick = false;
         }
     }
 
     public void Tournament()
     {
-        if (flag == true)
+        if (canClick == true)
         {
             StartCoroutine("FadeOutTournament", menuPanel);
             PlayerPrefs.SetString("GameMode", "Tournament");
-            flag = false;
+            canClick = false;
         }
     }
 
     public void Practise()
     {
-        if (flag == true)
+        if (canClick == true)
         {
             StartCoroutine("FadeOutPractise", menuPanel);
             PlayerPrefs.SetString("GameMode", "Practise");
-            flag = false;
+            canClick = false;
         }
     }
 

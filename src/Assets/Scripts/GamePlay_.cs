@@ -1185,7 +1185,7 @@ public class GamePlay_ : MonoBehaviour
 			gklevel ++;
 			gkMultipilerTextObj.GetComponent<Text> ().text = "" + gklevel;
 			gk.KaleciRefleksArttir ();
-			StartCoroutine (hmmmahTweener (inGameTexts [0].gameObject, 1.5f));
+			StartCoroutine (gkUpgradeTweener (inGameTexts [0].gameObject, 1.5f));
 		} else {
 			gkMultipilerObj.GetComponent<Image> ().fillAmount += amount;
 		}
@@ -1199,18 +1199,18 @@ public class GamePlay_ : MonoBehaviour
 	public void calculatePoints(int gainedPoint){
 		 	
 		if(GameMode == "Arcade"){
-			StartCoroutine (hmmmahPointCalculator (gainedPoint));
+			StartCoroutine (pointCalculatorRoutin (gainedPoint));
 		}
 		if(GameMode == "TimeAttack"){
-			StartCoroutine (hmmmahPointCalculator (gainedPoint));
+			StartCoroutine (pointCalculatorRoutin (gainedPoint));
 		}
 		if(GameMode == "DontMiss"){
-			StartCoroutine (hmmmahPointCalculator (gainedPoint));
+			StartCoroutine (pointCalculatorRoutin (gainedPoint));
 		}
 
 	}
 
-	IEnumerator hmmmahPointCalculator(int gainedPoint){
+	IEnumerator pointCalculatorRoutin(int gainedPoint){
 
 		playerUIScoreText[2].gameObject.GetComponent<RectTransform>().anchoredPosition = new Vector2(143.1f , -291.5f);
 		inGameTextsText[2].text = string.Empty;
@@ -1230,7 +1230,7 @@ public class GamePlay_ : MonoBehaviour
 	}
 
 
-	IEnumerator hmmmahTweener(GameObject obj , float time){
+	IEnumerator gkUpgradeTweener(GameObject obj , float time){
 		obj.gameObject.GetComponent<RectTransform>().anchoredPosition = new Vector2(-793 , 0f);
 		obj.gameObject.GetComponent<RectTransform>().DOAnchorPos (new Vector2 (1.499983f, 0f), 0.75f, true).SetEase (Ease.OutBack);
 

@@ -501,7 +501,7 @@ public partial class newui : MonoBehaviour
 		blackfadeObj[2].SetActive(false);
 	}
 	
-	IEnumerator aww()
+	IEnumerator waitForLoadRoutin()
 	{
 		yield return new WaitForSeconds(0.02f);
 		
@@ -512,7 +512,7 @@ public partial class newui : MonoBehaviour
 		
 		else
 		{
-			StartCoroutine(aww());
+			StartCoroutine(waitForLoadRoutin());
 		}
 	}
 	

@@ -170,7 +170,7 @@ public partial class newui
 	{
 		async = Application.LoadLevelAsync (2);
 		async.allowSceneActivation = false;
-		StartCoroutine (aww ());
+		StartCoroutine (waitForLoadRoutin ());
 		yield return async;
 	}
 

@@ -152,7 +152,7 @@ public class swipeScript : MonoBehaviour {
 		mouseCurrent = Input.mousePosition;
 		mouseCurrent.z = 5;
 		
-		Vector3 teslaposition = mouseCurrent;
+		Vector3 fingerPosition = mouseCurrent;
 		
 		if (Input.GetMouseButtonDown(0)) {
 			
@@ -184,7 +184,7 @@ public class swipeScript : MonoBehaviour {
 			
 			if(lineTmp != null){
 				
-				lineTmp.transform.position = Camera.main.ScreenToWorldPoint(teslaposition);
+				lineTmp.transform.position = Camera.main.ScreenToWorldPoint(fingerPosition);
 				
 			}
 			

@@ -23,7 +23,7 @@ public class intro_ : MonoBehaviour {
 
         yield return async;
     }
-    IEnumerator aww()
+    IEnumerator waitForLoadRoutin()
     {
         yield return new WaitForSeconds(0.3f);
         if (async != null && async.progress == .9f)
@@ -32,7 +32,7 @@ public class intro_ : MonoBehaviour {
         }
         else
         {
-            StartCoroutine(aww());
+            StartCoroutine(waitForLoadRoutin());
         }
     }
     public void yukleamkq()
@@ -74,6 +74,6 @@ public class intro_ : MonoBehaviour {
 #endif
         loadingText[0].GetComponent<Text>().DOFade(1, 0.7f);
         StartCoroutine(sahneyukle());
-        StartCoroutine(aww());
+        StartCoroutine(waitForLoadRoutin());
     }
 }
