@@ -258,7 +258,7 @@ public class GamePlay_ : MonoBehaviour
 		currentXp.maxValue = PlayerPrefs.GetInt ("needNextLevelReachXp");
 		nextReachXpText.GetComponent<Text> ().text = PlayerPrefs.GetInt ("needNextLevelReachXp").ToString();
 		currentLevelText.GetComponent<Text> ().text = "Level " +PlayerPrefs.GetInt ("currentLevel").ToString();
-		levelAnim1 = DOTween.To(() => currentXp.value, x => currentXp.value = x, (float)PlayerPrefs.GetInt("currentXp"), 0.6f).SetEase(Ease.OutCubic);
+		levelAnim1 = DOTween.To(() => currentXp.value, x => currentXp.value = x, PlayerPrefs.GetInt("currentXp"), 0.6f).SetEase(Ease.OutCubic);
 
 
 

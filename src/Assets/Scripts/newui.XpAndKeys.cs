@@ -38,7 +38,7 @@ public partial class newui : MonoBehaviour
 			
 			PlayerPrefs.SetInt("needNextLevelReachXp", PlayerPrefs.GetInt("needNextLevelReachXp")+100);
 			
-			levelAnim3 = DOTween.To(() => currentXp.value, x => currentXp.value = x,(float)PlayerPrefs.GetInt("needNextLevelReachXp"), 0.5f).SetEase(Ease.Linear);
+			levelAnim3 = DOTween.To(() => currentXp.value, x => currentXp.value = x,PlayerPrefs.GetInt("needNextLevelReachXp"), 0.5f).SetEase(Ease.Linear);
 			
 			yield return new WaitForSeconds(0.5f);
 				
@@ -52,7 +52,7 @@ public partial class newui : MonoBehaviour
 				
 			currentXp.value = PlayerPrefs.GetInt("needNextLevelReachXp")*5/100;
 		
-			levelAnim4 = DOTween.To(() => currentXp.value, x => currentXp.value = x,(float)kalan, 0.5f).SetEase(Ease.OutCubic);
+			levelAnim4 = DOTween.To(() => currentXp.value, x => currentXp.value = x,kalan, 0.5f).SetEase(Ease.OutCubic);
 			
 			StartCoroutine(gainXpWinStageRoutin());
 		}else{
@@ -76,7 +76,7 @@ public partial class newui : MonoBehaviour
 			clickSoundSource.PlayOneShot(winGoldSound);
 			PlayerPrefs.SetInt("currentXp", PlayerPrefs.GetInt("currentXp")+amount);
 			
-			levelAnim5 = DOTween.To(() => currentXp.value, x => currentXp.value = x,(float)PlayerPrefs.GetInt("currentXp"), 1f).SetEase(Ease.OutCubic);
+			levelAnim5 = DOTween.To(() => currentXp.value, x => currentXp.value = x,PlayerPrefs.GetInt("currentXp"), 1f).SetEase(Ease.OutCubic);
 		}
 		
 		yield return new WaitForSeconds(0.1f);

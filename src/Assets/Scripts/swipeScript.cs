@@ -47,7 +47,7 @@ public class swipeScript : MonoBehaviour {
 		
 		mouseDown = false;
 		SendDatatoShoot = true;
-		shoot = ball_.GetComponent<ShootAI>() as ShootAI;		
+		shoot = ball_.GetComponent<ShootAI>();		
 		StartCoroutine(curveCalculate ());
 		
 	}
@@ -194,7 +194,7 @@ public class swipeScript : MonoBehaviour {
 	
 	private IEnumerator SavePoints() {
 		
-		Vector2 lastPos = (Vector2)Input.mousePosition;
+		Vector2 lastPos = Input.mousePosition;
 		
 		
 		pointTrack.Add (lastPos);
@@ -203,7 +203,7 @@ public class swipeScript : MonoBehaviour {
 		
 		while (mouseDown) {
 			
-			Vector2 pos = (Vector2) Input.mousePosition;
+			Vector2 pos = Input.mousePosition;
 			
 			if ((pos - lastPos).sqrMagnitude >= tolerance) {
 				
