@@ -18,7 +18,7 @@ public class GameTests : Play
 	[InlineData ("DontMiss", "ArcadeleftBallCountTextObj", "1")]
 	[InlineData ("Crossbar", "ArcadeleftBallCountTextObj", "6")]
 	[InlineData ("TimeAttack", "TimeAttackleftTimeCountTextObj", "59")]
-	public void G1_EachModeStartsAfterTheCount (string mode, string counter, string shown)
+	public void EachModeStartsAfterTheCount (string mode, string counter, string shown)
 	{
 		Start (mode);
 		Assert.Equal (shown, Text (counter));
@@ -31,7 +31,7 @@ public class GameTests : Play
 	}
 
 	[Fact]
-	public void G1_AModesFirstGameExplainsItUntilSkipped ()
+	public void AModesFirstGameExplainsItUntilSkipped ()
 	{
 		Prefs ("GameMode", "Crossbar", "tutorialShowd", 1);
 		Run ("game", "wait=3");
@@ -43,7 +43,7 @@ public class GameTests : Play
 	}
 
 	[Fact]
-	public void G2_AGoalScoresASaveOrAMissCostsABall ()
+	public void AGoalScoresASaveOrAMissCostsABall ()
 	{
 		Start ("Arcade");
 		Then (TopCorner, "wait=2");
@@ -63,7 +63,7 @@ public class GameTests : Play
 	}
 
 	[Fact]
-	public void G2_ASwipeBowedLeftCurlsTheBallRightAndBowedRightCurlsItLeft ()
+	public void ASwipeBowedLeftCurlsTheBallRightAndBowedRightCurlsItLeft ()
 	{
 		Start ("Arcade");
 		Then ("swipe=640,100,800,300,0.2,-80", "wait=0.5");
@@ -75,7 +75,7 @@ public class GameTests : Play
 	}
 
 	[Fact]
-	public void G3_ABonusTargetMultipliesTheGoalForOneTurn ()
+	public void ABonusTargetMultipliesTheGoalForOneTurn ()
 	{
 		// placed before the first turn ends, when no bonus roams yet
 		Start ("Arcade");
@@ -103,7 +103,7 @@ public class GameTests : Play
 	}
 
 	[Fact]
-	public void G4_TimeAttackTargetsAddTimeAsTheClockRunsDown ()
+	public void TimeAttackTargetsAddTimeAsTheClockRunsDown ()
 	{
 		Start ("TimeAttack");
 		Assert.True (Shown ("targetZone"));
@@ -123,7 +123,7 @@ public class GameTests : Play
 	}
 
 	[Fact]
-	public void G5_CrossbarModeScoresTheBarAndAGoalCostsABall ()
+	public void CrossbarModeScoresTheBarAndAGoalCostsABall ()
 	{
 		Start ("Crossbar");
 		Then ("swipe=640,100,723,600", "wait=2");
@@ -136,7 +136,7 @@ public class GameTests : Play
 	}
 
 	[Fact]
-	public void G6_OutOfBallsAVideoGivesOneMoreOrASkippedOneEndsTheGame ()
+	public void OutOfBallsAVideoGivesOneMoreOrASkippedOneEndsTheGame ()
 	{
 		Start ("DontMiss");
 		Then (Wide, "wait=3");
@@ -154,7 +154,7 @@ public class GameTests : Play
 	}
 
 	[Fact]
-	public void G7_PauseStopsTheClockAndContinueResumesIt ()
+	public void PauseStopsTheClockAndContinueResumesIt ()
 	{
 		Start ("TimeAttack");
 		Then (Wide, "wait=2", "click=PauseGame", "wait=1");
@@ -172,7 +172,7 @@ public class GameTests : Play
 	}
 
 	[Fact]
-	public void G8_TheEndShowsTheStatsKeepsTheHighScoreAndTakesGoldAndXpToTheMenu ()
+	public void TheEndShowsTheStatsKeepsTheHighScoreAndTakesGoldAndXpToTheMenu ()
 	{
 		Prefs ("currentGold_", 1000, "dontmissHighScore", 50, "userNameFirstLogin", 1, "needNextLevelReachXp", 1000, "currentLevel", 1);
 		Start ("DontMiss");
@@ -190,7 +190,7 @@ public class GameTests : Play
 	}
 
 	[Fact]
-	public void G9_AMissionEndsWithItsRewardOnceItsGoalIsMet ()
+	public void AMissionEndsWithItsRewardOnceItsGoalIsMet ()
 	{
 		Run ("menu", "wait=1", "click=missionsButton", "wait=0.5", "click=playMission,2", "wait=2", "click=skipInfoWaitIntro", "wait=1", TopCorner, "wait=3");
 		Assert.True (Shown ("missionSucceedPanel1"));
@@ -206,7 +206,7 @@ public class GameTests : Play
 	}
 
 	[Fact]
-	public void G9_AMissedMissionShowsTheFailedPanel ()
+	public void AMissedMissionShowsTheFailedPanel ()
 	{
 		Run ("menu", "wait=1", "click=playMission,2", "wait=2", "click=skipInfoWaitIntro", "wait=1", Wide, "wait=2", "click=extraPanelNo", "wait=2");
 		Assert.True (Shown ("missionFailedPanel1"));
@@ -215,7 +215,7 @@ public class GameTests : Play
 	}
 
 	[Fact]
-	public void G10_TheKeeperLevelsUpAsGoalsGoIn ()
+	public void TheKeeperLevelsUpAsGoalsGoIn ()
 	{
 		Start ("Arcade");
 		gp.gkMultipilerObj.GetComponent<Image> ().fillAmount = 0.9f;
@@ -227,7 +227,7 @@ public class GameTests : Play
 	}
 
 	[Fact]
-	public void G11_TheFirstGameShowsTheTutorial ()
+	public void TheFirstGameShowsTheTutorial ()
 	{
 		Prefs ("GameMode", "Arcade", "ArcadeFirstOpen", 1);
 		Run ("game", "wait=7.5");

@@ -4,7 +4,7 @@ using Xunit;
 public class MenuTests : Play
 {
 	[Fact]
-	public void M1_FirstLaunchSetsUpTheProfileAndALaterLaunchShowsIt ()
+	public void FirstLaunchSetsUpTheProfileAndALaterLaunchShowsIt ()
 	{
 		Run ("menu", "wait=1");
 		string name = PlayerPrefs.GetString ("UserProfileName");
@@ -23,7 +23,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M2_AModeLeadsThroughTheChangingRoomIntoTheGameOrBack ()
+	public void AModeLeadsThroughTheChangingRoomIntoTheGameOrBack ()
 	{
 		Run ("menu", "wait=1", "click=timeAttackmodeStart", "wait=1", "click=resetTurnMenu", "wait=1");
 		newui ui = Find<newui> ();
@@ -39,7 +39,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M3_ALockedBallIsBoughtWithGoldAndADearOneAsksForAVideo ()
+	public void ALockedBallIsBoughtWithGoldAndADearOneAsksForAVideo ()
 	{
 		Run ("menu", "wait=1", "click=arcademodeStart", "wait=1", "tap=ball", "wait=1.2", "click=ballSag");
 		Assert.Equal ("BUY", Text ("ballSecPanel1"));
@@ -57,7 +57,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M4_JerseysAreSelectedOrBoughtAndSkinsChanged ()
+	public void JerseysAreSelectedOrBoughtAndSkinsChanged ()
 	{
 		Run ("menu", "wait=1", "click=crossbarModeStart", "wait=1", "tap=player", "wait=1.2", "click=formaSag", "click=selectFormButton", "wait=1.2");
 		Assert.Equal (6, PlayerPrefs.GetInt ("Formalar"));
@@ -73,7 +73,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M5_MissionsAreListedPlayedOrSkipped ()
+	public void MissionsAreListedPlayedOrSkipped ()
 	{
 		Run ("menu", "wait=1", "click=missionsButton", "wait=0.5");
 		Assert.Equal ("SCORE AT LEAST <color=#00ff00ff>200</color> POINTS IN <color=#ffcc00>ARCADE</color> MODE", Text ("missionDescriptions0"));
@@ -97,7 +97,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M6_SettingsToggleAndPanelsOpen ()
+	public void SettingsToggleAndPanelsOpen ()
 	{
 		Run ("menu", "wait=1", "click=settingsButton", "wait=0.5", "click=soundfxToggle", "click=musicToggle", "click=weatherToggleLeft", "click=languageToggleRight");
 		Assert.Equal (new[] { "PORTUGUES", "SNOW", "OFF", "OFF" }, new[] { Text ("settingsTexts0"), Text ("settingsTexts1"), Text ("settingsTexts2"), Text ("settingsTexts3") });
@@ -121,7 +121,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M6_ResetWipesTheProgressAndQuitEndsTheGame ()
+	public void ResetWipesTheProgressAndQuitEndsTheGame ()
 	{
 		Run ("menu", "wait=1", "click=settingsButton", "wait=0.5", "click=resetGameButton", "wait=0.5");
 		Assert.True (Shown ("resetGameObj0"));
@@ -134,7 +134,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M7_TheProfileNameIsEdited ()
+	public void TheProfileNameIsEdited ()
 	{
 		Run ("menu", "wait=1", "type=usernameReal,Striker", "click=endUserNameEdit");
 		Assert.Equal ("Striker", PlayerPrefs.GetString ("UserProfileName"));
@@ -143,7 +143,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M8_TheLastGamesXpFillsTheBarAndLevelsUp ()
+	public void TheLastGamesXpFillsTheBarAndLevelsUp ()
 	{
 		Run ("menu", "wait=1");
 		Prefs ("gainedXpFromLastSession", 1, "takenXpFromLastSession", 1200);
@@ -157,7 +157,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M9_EscapeClosesTheOpenPanel ()
+	public void EscapeClosesTheOpenPanel ()
 	{
 		Run ("menu", "wait=1", "click=settingsButton", "wait=0.5", "key=Escape", "wait=0.5");
 		Assert.False (Shown ("settingsObjs0"));
@@ -169,7 +169,7 @@ public class MenuTests : Play
 	}
 
 	[Fact]
-	public void M10_TheLanguageMenuWritesTheLevel ()
+	public void TheLanguageMenuWritesTheLevel ()
 	{
 		Run ("menu", "wait=1", "click=changeLanguage");
 		Assert.Equal ("Level 1", Text ("languageLevelText"));

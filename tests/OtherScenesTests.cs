@@ -13,7 +13,7 @@ public class FreeKickTests : Play
 	}
 
 	[Fact]
-	public void F1_AGameStartsWithTheCountAndTheCamera ()
+	public void AGameStartsWithTheCountAndTheCamera ()
 	{
 		Prefs ("GameMode", "TimeAttack", "TimeAttackFirstOpen", 1);
 		Run ("freekick", "wait=3.5");
@@ -30,7 +30,7 @@ public class FreeKickTests : Play
 	}
 
 	[Fact]
-	public void F2_AZoneScoresFillsTheMultiplierAndAddsTime ()
+	public void AZoneScoresFillsTheMultiplierAndAddsTime ()
 	{
 		Start ("TimeAttack");
 		float left = gp.myCurrentTime;
@@ -48,7 +48,7 @@ public class FreeKickTests : Play
 	}
 
 	[Fact]
-	public void F3_MissesUseTheBallsThenATicketOrTheEnd ()
+	public void MissesUseTheBallsThenATicketOrTheEnd ()
 	{
 		Start ("Arcade");
 		Then (Wide, "wait=2");
@@ -92,7 +92,7 @@ public class FreeKickTests : Play
 	}
 
 	[Fact]
-	public void F4_PauseAndContinue ()
+	public void PauseAndContinue ()
 	{
 		Start ("DontMiss");
 		Then ("click=PauseGame", "wait=1");
@@ -109,7 +109,7 @@ public class FreeKickTests : Play
 public class PenaltyAndIntroTests : Play
 {
 	[Fact]
-	public void P1_ThePenaltyMenuStartsAGameOrATournamentAndKeepsItsSettings ()
+	public void ThePenaltyMenuStartsAGameOrATournamentAndKeepsItsSettings ()
 	{
 		Prefs ("T2", 1, "T9", 1);
 		Run ("penalty", "wait=1");
@@ -135,7 +135,7 @@ public class PenaltyAndIntroTests : Play
 	}
 
 	[Fact]
-	public void I1_TheIntroFadesInTheLoadingTextAndLoadsTheMenu ()
+	public void TheIntroFadesInTheLoadingTextAndLoadsTheMenu ()
 	{
 		Run ("intro", "wait=0.8");
 		Assert.Equal (1f, Obj ("loadingText").GetComponent<Text> ().color.a, 2);
