@@ -292,8 +292,7 @@ public class swipeScript : MonoBehaviour {
 	float GetAngle ()
 	{
 		Vector3 line = mouseEnd - mouseStart;
-		float angle = Mathf.Atan2 (line.y, line.x) * Mathf.Rad2Deg;
-		return angle;
+		return Mathf.Atan2 (line.y, line.x) * Mathf.Rad2Deg;
 	}
 
 	public float GetLength ()
