@@ -971,6 +971,15 @@ public class GameplayManager : MonoBehaviour {
 
 		bonusObj.SetActive (true);
 		tween = bonusObj.transform.DOMove (roamEndPoint, roamTime, false);
+		switch (System.Array.IndexOf (bonusObjects, bonusObj)) {
+		case 0: bonusx2Tween = tween; break;
+		case 1: bonusx3Tween = tween; break;
+		case 2: bonusx4Tween = tween; break;
+		case 3: bonusx5Tween = tween; break;
+		case 4: bonusx10Tween = tween; break;
+		case 5: bonusExtraBallTween = tween; break;
+		case 6: bonusExtraTimeTween = tween; break;
+		}
 
 		yield return new WaitForSeconds (roamTime);
 
@@ -1490,22 +1499,22 @@ public class GameplayManager : MonoBehaviour {
 
 	public void updateLeftBallColor(){
 		if (myCurrentBallCount > 5) {
-			TimeAttackleftTimeCountTextObj.GetComponent<UnityEngine.UI.Text> ().color = colorInfoBars [0];
+			ArcadeleftBallCountTextObj.GetComponent<UnityEngine.UI.Text> ().color = colorInfoBars [0];
 		}
 		if (myCurrentBallCount == 5) {
-			TimeAttackleftTimeCountTextObj.GetComponent<UnityEngine.UI.Text> ().color = colorInfoBars [0];
+			ArcadeleftBallCountTextObj.GetComponent<UnityEngine.UI.Text> ().color = colorInfoBars [0];
 		}
 		if (myCurrentBallCount == 4) {
-			TimeAttackleftTimeCountTextObj.GetComponent<UnityEngine.UI.Text> ().color = colorInfoBars [1];
+			ArcadeleftBallCountTextObj.GetComponent<UnityEngine.UI.Text> ().color = colorInfoBars [1];
 		}
 		if (myCurrentBallCount == 3) {
-			TimeAttackleftTimeCountTextObj.GetComponent<UnityEngine.UI.Text> ().color = colorInfoBars [2];
+			ArcadeleftBallCountTextObj.GetComponent<UnityEngine.UI.Text> ().color = colorInfoBars [2];
 		}
 		if (myCurrentBallCount == 2) {
-			TimeAttackleftTimeCountTextObj.GetComponent<UnityEngine.UI.Text> ().color = colorInfoBars [3];
+			ArcadeleftBallCountTextObj.GetComponent<UnityEngine.UI.Text> ().color = colorInfoBars [3];
 		}
 		if (myCurrentBallCount == 1) {
-			TimeAttackleftTimeCountTextObj.GetComponent<UnityEngine.UI.Text> ().color = colorInfoBars [4];
+			ArcadeleftBallCountTextObj.GetComponent<UnityEngine.UI.Text> ().color = colorInfoBars [4];
 		}
 	}
 

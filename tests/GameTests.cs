@@ -98,8 +98,11 @@ public class GameTests : Play
 		Start ("Arcade");
 		Then (Wide, "wait=25");
 		Assert.True (gp.bonusObjects [2].activeSelf);
-		Then (Wide, "wait=28");
+		Then (Wide, "wait=3");
+		Vector3 stopped = gp.bonusObjects [2].transform.position;
+		Then ("wait=25");
 		Assert.DoesNotContain (gp.bonusObjects, b => b.activeSelf);
+		Assert.Equal (stopped, gp.bonusObjects [2].transform.position);
 	}
 
 	[Fact]
@@ -139,6 +142,7 @@ public class GameTests : Play
 	public void OutOfBallsAVideoGivesOneMoreOrASkippedOneEndsTheGame ()
 	{
 		Start ("DontMiss");
+		Assert.Equal (gp.colorInfoBars [4], Obj ("ArcadeleftBallCountTextObj").GetComponent<Text> ().color);
 		Then (Wide, "wait=3");
 		Assert.True (Shown ("extraUI2"));
 		Then ("click=video_reklam_izle", "wait=0.5");
@@ -219,9 +223,13 @@ public class GameTests : Play
 	{
 		Start ("Arcade");
 		gp.gkMultipilerObj.GetComponent<Image> ().fillAmount = 0.9f;
-		Then (TopCorner, "wait=2");
+		HGoalie gk = Find<HGoalie> ();
+		Then (TopCorner, "wait=0.6");
+		// diving to his left, the keeper keeps his right hand on its own side
+		Assert.True (gk.rightIKTarget.position.x < gk.transform.position.x);
+		Then ("wait=1.4");
 		Assert.Equal (2, gp.gklevel);
-		Assert.Equal (2, Find<HGoalie> ().gkLevel);
+		Assert.Equal (2, gk.gkLevel);
 		Assert.Equal ("Level 2", Text ("gkMultipilerTextObj"));
 		Assert.Equal ("kaleciForma1", gp.kaleciSkinnedMesh.GetComponent<Renderer> ().materials [0].mainTexture.name);
 	}

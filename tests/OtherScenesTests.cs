@@ -51,7 +51,7 @@ public class FreeKickTests : Play
 	public void MissesUseTheBallsThenATicketOrTheEnd ()
 	{
 		Start ("Arcade");
-		Then (Wide, "wait=2");
+		Then ("swipe=640,100,400,467", "wait=2.5", Wide, "wait=2");
 		Assert.Equal ("9", Text ("leftBallCountTextObj"));
 		gp.myCurrentBallCount = 1;
 		Then (Wide, "wait=2");
@@ -67,14 +67,19 @@ public class FreeKickTests : Play
 		Then ("click=extraTimeExtrakNo", "wait=1");
 		Assert.True (Shown ("endGamePanelUI"));
 		Assert.Equal ("Arcade", Text ("endGameTexts0"));
-		Assert.Equal ("3", Text ("endGameTexts1"));
+		Assert.Equal ("4", Text ("endGameTexts1"));
+		Assert.Equal ("25", Text ("endGameTexts3"));
 	}
 
 	[Fact]
 	public void TheKeeperIsBackOnHisSpotForTheNextShot ()
 	{
 		Start ("Arcade");
-		Then ("swipe=640,100,400,215", "wait=2.5", AtKeeper, "wait=2.5");
+		GoalKeeper_ gk = Find<GoalKeeper_> ();
+		gk.defaultIdlesOpen = true;
+		Then ("swipe=640,100,400,215", "wait=0.3");
+		Assert.True (gk.gkAnimator.bools ["saghazirlikAnim"]);
+		Then ("wait=2.2", AtKeeper, "wait=2.5");
 		Assert.Equal (30, gp.myPointGlobal_);
 		Assert.Equal ("9", Text ("leftBallCountTextObj"));
 	}

@@ -514,7 +514,7 @@ public class GoalKeeper_ : MonoBehaviour
 	{	
 		if(defaultIdlesOpen == true)
 		{
-			gkAnimator.SetBool ("solhazirlikAnim", true);
+			gkAnimator.SetBool ("saghazirlikAnim", true);
 			yield return new WaitForEndOfFrame();
 
 		}
@@ -527,7 +527,7 @@ public class GoalKeeper_ : MonoBehaviour
 	{	
 		if(defaultIdlesOpen == true)
 		{
-			gkAnimator.SetBool ("solhazirlikAnim", true);
+			gkAnimator.SetBool ("saghazirlikAnim", true);
 			yield return new WaitForEndOfFrame();
 		}
 		gkAnimator.SetBool ("lowerRight1", true); // animator uzerindeki state ismine esit
@@ -539,7 +539,7 @@ public class GoalKeeper_ : MonoBehaviour
 	{	
 		if(defaultIdlesOpen == true)
 		{
-			gkAnimator.SetBool ("solhazirlikAnim", true);
+			gkAnimator.SetBool ("saghazirlikAnim", true);
 			yield return new WaitForEndOfFrame();
 		}
 		gkAnimator.SetBool ("longRight1", true); // animator uzerindeki state ismine esit
@@ -551,7 +551,7 @@ public class GoalKeeper_ : MonoBehaviour
 	{	
 		if(defaultIdlesOpen == true)
 		{
-			gkAnimator.SetBool ("solhazirlikAnim", true);
+			gkAnimator.SetBool ("saghazirlikAnim", true);
 			yield return new WaitForEndOfFrame();
 		}
 		gkAnimator.SetBool ("longRight1", true); // animator uzerindeki state ismine esit
@@ -563,7 +563,7 @@ public class GoalKeeper_ : MonoBehaviour
 	{	
 		if(defaultIdlesOpen == true)
 		{
-			gkAnimator.SetBool ("solhazirlikAnim", true);
+			gkAnimator.SetBool ("saghazirlikAnim", true);
 			yield return new WaitForEndOfFrame();
 		}
 		gkAnimator.SetBool ("longRight1", true); // animator uzerindeki state ismine esit

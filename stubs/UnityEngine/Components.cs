@@ -11,7 +11,7 @@ namespace UnityEngine
 	public class Sprite : Object { public Sprite (string name) { this.name = name; } }
 	public class Shader : Object { public Shader (string name) { this.name = name; } }
 	public class AudioClip : Object { public AudioClip (string name) { this.name = name; } }
-	public class AnimationClip : Object { }
+	public class AnimationClip : Object { public float length = 1f; }  // nothing is animated: every state plays a one-second clip
 
 	public class Material : Object
 	{
@@ -50,7 +50,7 @@ namespace UnityEngine
 		public void SetTrigger (string name) { triggers.Add (name); }
 		public void SetBool (string name, bool value) { bools [name] = value; }
 		public void Play (string stateName) { state = stateName; }
-		public AnimatorClipInfo[] GetCurrentAnimatorClipInfo (int layerIndex) { return new[] { new AnimatorClipInfo { weight = 1f } }; }
+		public AnimatorClipInfo[] GetCurrentAnimatorClipInfo (int layerIndex) { return new[] { new AnimatorClipInfo { clip = new AnimationClip (), weight = 1f } }; }
 		public void SetIKPosition (AvatarIKGoal goal, Vector3 position) { }
 		public void SetIKPositionWeight (AvatarIKGoal goal, float value) { }
 		public void SetIKRotation (AvatarIKGoal goal, Quaternion rotation) { }

@@ -733,7 +733,7 @@ public class GamePlay_ : MonoBehaviour
     {
         yield return new WaitForSeconds(0.15f);
         freekickerAnimator.SetBool("readyToKick", true);
-        yield return new WaitForSeconds(freekickerAnimator.GetCurrentAnimatorClipInfo(0).Length - 0.28f);
+        yield return new WaitForSeconds(freekickerAnimator.GetCurrentAnimatorClipInfo(0)[0].clip.length - 0.28f);
         freekickerAnimator.speed = 0f;
     }
 
@@ -873,7 +873,7 @@ public class GamePlay_ : MonoBehaviour
 			if (totalGoalCount == 0) {
 				endGameTexts [3].gameObject.GetComponent<Text> ().text = "0";
 			} else if (totalGoalCount > 0) {
-				endGameTexts [3].gameObject.GetComponent<Text> ().text = Mathf.RoundToInt ((totalShootCount / totalGoalCount)).ToString ();
+				endGameTexts [3].gameObject.GetComponent<Text> ().text = Mathf.RoundToInt ((totalGoalCount * 100f / totalShootCount)).ToString ();
 			}
 
 			endGameTexts [4].GetComponent<Text> ().text = gklevel.ToString();
@@ -903,7 +903,7 @@ public class GamePlay_ : MonoBehaviour
 			if (totalGoalCount == 0) {
 				endGameTexts [3].gameObject.GetComponent<Text> ().text = "0";
 			} else if (totalGoalCount > 0) {
-				endGameTexts [3].gameObject.GetComponent<Text> ().text = Mathf.RoundToInt ((totalShootCount / totalGoalCount)).ToString ();
+				endGameTexts [3].gameObject.GetComponent<Text> ().text = Mathf.RoundToInt ((totalGoalCount * 100f / totalShootCount)).ToString ();
 			}
 
 
@@ -933,7 +933,7 @@ public class GamePlay_ : MonoBehaviour
 			if (totalGoalCount == 0) {
 				endGameTexts [3].gameObject.GetComponent<Text> ().text = "0";
 			} else if (totalGoalCount > 0) {
-				endGameTexts [3].gameObject.GetComponent<Text> ().text = Mathf.RoundToInt ((totalShootCount / totalGoalCount)).ToString ();
+				endGameTexts [3].gameObject.GetComponent<Text> ().text = Mathf.RoundToInt ((totalGoalCount * 100f / totalShootCount)).ToString ();
 			}
 
 			endGameTexts [4].GetComponent<Text> ().text = gklevel.ToString();
@@ -1345,7 +1345,7 @@ public class GamePlay_ : MonoBehaviour
 			if (totalGoalCount == 0) {
 				pauseGamePanel [3].gameObject.GetComponent<Text> ().text = "0";
 			} else if (totalGoalCount > 0) {
-				pauseGamePanel [3].gameObject.GetComponent<Text> ().text = Mathf.RoundToInt ((totalShootCount / totalGoalCount)).ToString ();
+				pauseGamePanel [3].gameObject.GetComponent<Text> ().text = Mathf.RoundToInt ((totalGoalCount * 100f / totalShootCount)).ToString ();
 			}
 
 			pauseGamePanel [4].gameObject.GetComponent<Text> ().text = gklevel.ToString();
@@ -1374,7 +1374,7 @@ public class GamePlay_ : MonoBehaviour
 			if (totalGoalCount == 0) {
 				pauseGamePanel [3].gameObject.GetComponent<Text> ().text = "0";
 			} else if (totalGoalCount > 0) {
-				pauseGamePanel [3].gameObject.GetComponent<Text> ().text = Mathf.RoundToInt ((totalShootCount / totalGoalCount)).ToString ();
+				pauseGamePanel [3].gameObject.GetComponent<Text> ().text = Mathf.RoundToInt ((totalGoalCount * 100f / totalShootCount)).ToString ();
 			}
 
 			pauseGamePanel [4].gameObject.GetComponent<Text> ().text = gklevel.ToString();
@@ -1406,7 +1406,7 @@ public class GamePlay_ : MonoBehaviour
 			if (totalGoalCount == 0) {
 				pauseGamePanel [3].gameObject.GetComponent<Text> ().text = "0";
 			} else if (totalGoalCount > 0) {
-				pauseGamePanel [3].gameObject.GetComponent<Text> ().text = Mathf.RoundToInt ((totalShootCount / totalGoalCount)).ToString ();
+				pauseGamePanel [3].gameObject.GetComponent<Text> ().text = Mathf.RoundToInt ((totalGoalCount * 100f / totalShootCount)).ToString ();
 			}
 
 			pauseGamePanel [4].gameObject.GetComponent<Text> ().text = gklevel.ToString();

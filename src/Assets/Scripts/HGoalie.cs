@@ -139,7 +139,7 @@ public class HGoalie : MonoBehaviour {
 				leftIKTarget.transform.position = new Vector3 (transform.position.x + 0.35f, leftIKTarget.transform.position.y, leftIKTarget.transform.position.z);
 			}
 
-			if (rightIKTarget.transform.position.x < transform.position.x - 0.35f) {
+			if (rightIKTarget.transform.position.x > transform.position.x - 0.35f) {
 				rightIKTarget.transform.position = new Vector3 (transform.position.x - 0.35f, rightIKTarget.transform.position.y, rightIKTarget.transform.position.z);
 			}
 
@@ -303,43 +303,43 @@ public class HGoalie : MonoBehaviour {
 	IEnumerator sagAlt_1_1() {
 		gkAnimator.SetTrigger ("sagAltClose");
 		GameObject point = GameObject.Find("sagAlt_1_1");
-		transform.DOJump(new Vector3(point.transform.position.x - 0.1f, 0, gkJumpZDirection), 0, 1, jumpSpeed);
+		gkJumpTween1 = transform.DOJump(new Vector3(point.transform.position.x - 0.1f, 0, gkJumpZDirection), 0, 1, jumpSpeed);
 		yield return null;
 	}
 	IEnumerator sagAlt_1_2() {
 		gkAnimator.SetTrigger ("sagAltClose");
 		GameObject point = GameObject.Find("sagAlt_1_1");
-		transform.DOJump(new Vector3(point.transform.position.x - 0.1f, 0, gkJumpZDirection), 0, 1, jumpSpeed);
+		gkJumpTween1 = transform.DOJump(new Vector3(point.transform.position.x - 0.1f, 0, gkJumpZDirection), 0, 1, jumpSpeed);
 		yield return null;
 	}
 	IEnumerator sagAlt_1_3() {
 		gkAnimator.SetTrigger ("sagAltClose");
 		GameObject point = GameObject.Find("sagAlt_1_2");
-		transform.DOJump(new Vector3(point.transform.position.x - 0.35f, 0, gkJumpZDirection), 0, 1, jumpSpeed);
+		gkJumpTween1 = transform.DOJump(new Vector3(point.transform.position.x - 0.35f, 0, gkJumpZDirection), 0, 1, jumpSpeed);
 		yield return null;
 	}
 	IEnumerator sagAlt_1_4() {
 		gkAnimator.SetTrigger ("sagAltClose");
 		GameObject point = GameObject.Find("sagAlt_1_2");
-		transform.DOJump(new Vector3(point.transform.position.x + 0.05f, 0, gkJumpZDirection), 0, 1, jumpSpeed);
+		gkJumpTween1 = transform.DOJump(new Vector3(point.transform.position.x + 0.05f, 0, gkJumpZDirection), 0, 1, jumpSpeed);
 		yield return null;
 	}
 	IEnumerator sagAlt_1_5() {
 		gkAnimator.SetTrigger ("sagAltLong");
 		GameObject point = GameObject.Find("sagAlt_1_5");
-		transform.DOJump(new Vector3(point.transform.position.x - 0.65f, 0, gkJumpZDirection), 0, 1, jumpSpeed);
+		gkJumpTween1 = transform.DOJump(new Vector3(point.transform.position.x - 0.65f, 0, gkJumpZDirection), 0, 1, jumpSpeed);
 		yield return null;
 	}
 	IEnumerator sagAlt_1_6() {
 		gkAnimator.SetTrigger ("sagAltLong");
 		GameObject point = GameObject.Find("sagAlt_1_5");
-		transform.DOJump(new Vector3(point.transform.position.x + 0.35f, 0, gkJumpZDirection), 0, 1, jumpSpeed);
+		gkJumpTween1 = transform.DOJump(new Vector3(point.transform.position.x + 0.35f, 0, gkJumpZDirection), 0, 1, jumpSpeed);
 		yield return null;
 	}
 	IEnumerator sagAlt_1_7() {
 		gkAnimator.SetTrigger ("sagAltLong");
 		GameObject point = GameObject.Find("sagAlt_1_5");
-		transform.DOJump(new Vector3(point.transform.position.x + 0.92f, 0, gkJumpZDirection), 0, 1, jumpSpeed);
+		gkJumpTween1 = transform.DOJump(new Vector3(point.transform.position.x + 0.92f, 0, gkJumpZDirection), 0, 1, jumpSpeed);
 		yield return null;
 	}
 	//Sağ Alt
