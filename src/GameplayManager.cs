@@ -2401,9 +2401,11 @@ public class GameplayManager : MonoBehaviour {
 			playerUIScoreTextComponent.text = myPointGlobal_Old.ToString ("D6");
 		}
 
+#if UNITY_EDITOR
 		if(Input.GetKeyDown(KeyCode.KeypadMinus)){
 			PlayerPrefs.DeleteAll ();
 		}
+#endif
 
 		if (Input.GetKeyDown(KeyCode.N)) {
 			StartCoroutine ("startTutorial");

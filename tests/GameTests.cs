@@ -205,6 +205,7 @@ public class GameTests : Play
 		Assert.Equal (200, PlayerPrefs.GetInt ("takenXpFromLastSession"));
 
 		Then ("click=turnMenuGame", "wait=4", "click=missionsButton", "wait=0.5");
+		Assert.Equal ("", PlayerPrefs.GetString ("currentPlayingMissionMode"));
 		Assert.True (Shown ("missionCompleteds1"));
 		Assert.False (Shown ("missionPlayButtons1"));
 	}
@@ -262,7 +263,7 @@ public class GameTests : Play
 	{
 		Prefs ("arcadeHighScore", 300, key, 120);
 		Start (mode);
-		Then ("click=PauseGame", "wait=1");
+		Then ("key=KeypadMinus", "click=PauseGame", "wait=1");
 		Assert.Equal ("000120", Text ("pauseGamePanel5"));
 	}
 }

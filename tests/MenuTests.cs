@@ -17,8 +17,9 @@ public class MenuTests : Play
 		Assert.Equal (0, PlayerPrefs.GetInt ("toplarLockStatus0"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("toplarLockStatus1"));
 
-		Run ("menu", "wait=1");
+		Run ("menu", "wait=1", "key=KeypadPlus");
 		Assert.Equal (name, Find<newui> ().usernameReal.GetComponent<UnityEngine.UI.InputField> ().text);
+		Assert.Equal (name, PlayerPrefs.GetString ("UserProfileName"));
 		Assert.Equal ("25.000", Text ("textsUI2"));
 	}
 
@@ -30,8 +31,10 @@ public class MenuTests : Play
 		Assert.True (ui.inFirstMenu);
 		Assert.False (ui.inChangingRoom);
 		Assert.Equal ("Time Attack", Text ("currentMode2"));
+		Then ("click=multiplayermodeStart", "wait=1");
+		Assert.Equal ("Multiplayer", Text ("currentMode2"));
 
-		Then ("tap=Soccer_PlayerUI", "wait=1");
+		Then ("click=resetTurnMenu", "wait=1", "tap=Soccer_PlayerUI", "wait=1");
 		Assert.True (ui.inChangingRoom);
 		Then ("click=arcademodeStart", "wait=1", "click=startGameFull_", "wait=2");
 		Assert.Equal (2, Engine.ActiveScene);
@@ -68,8 +71,8 @@ public class MenuTests : Play
 		Assert.Equal (11, PlayerPrefs.GetInt ("Formalar"));
 		Assert.Equal (22000, PlayerPrefs.GetInt ("currentGold_"));
 		Assert.Equal (0, PlayerPrefs.GetInt ("formalarLockStatus11"));
-		Assert.Equal (3, PlayerPrefs.GetInt ("Skins"));
-		Assert.Equal ("skinHead3", Find<newui> ().profileImageSkinHeads [0].GetComponent<UnityEngine.UI.Image> ().sprite.name);
+		Assert.Equal (1, PlayerPrefs.GetInt ("Skins"));
+		Assert.Equal ("skinHead1", Find<newui> ().profileImageSkinHeads [0].GetComponent<UnityEngine.UI.Image> ().sprite.name);
 	}
 
 	[Fact]

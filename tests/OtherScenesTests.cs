@@ -56,7 +56,7 @@ public class FreeKickTests : Play
 		gp.myCurrentBallCount = 1;
 		Then (Wide, "wait=2");
 		Assert.True (Shown ("extraExtraUI"));
-		Then ("click=extraTimeYES", "wait=1");
+		Then ("key=Y", "click=extraTimeYES", "wait=1");
 		Assert.Equal (19, PlayerPrefs.GetInt ("ticketCount"));
 		Assert.Equal ("1", Text ("leftBallCountTextObj"));
 		Assert.True (gp.goNextTurnShoot);
@@ -122,8 +122,9 @@ public class PenaltyAndIntroTests : Play
 		Assert.StartsWith ("LOADING", Text ("loadingText"));
 		Assert.False (Shown ("Lock2"));
 		Assert.False (Shown ("Lock9"));
-		Then ("wait=2", "click=soundfxchangestatus", "click=musicchangestatus", "click=Rate");
+		Then ("wait=2", "key=D", "click=soundfxchangestatus", "click=musicchangestatus", "click=Rate");
 		Assert.False (Shown ("splashPanel"));
+		Assert.Equal (1, PlayerPrefs.GetInt ("T2"));
 		Assert.Equal (1, PlayerPrefs.GetInt ("soundfxStatus"));
 		Assert.Equal ("off", Find<GUIHANDLER> ().musicToggle.GetComponent<Image> ().sprite.name);
 		Assert.False (Find<GUIHANDLER> ().rootUI.GetComponent<AudioSource> ().enabled);

@@ -351,10 +351,12 @@ public class GUIHANDLER : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
+#if UNITY_EDITOR
         if (Input.GetKeyDown(KeyCode.D))
         {
             PlayerPrefs.DeleteAll();
         }
+#endif
 
         if (Input.GetKeyDown(KeyCode.H))
         {

@@ -1489,6 +1489,7 @@ public class GamePlay_ : MonoBehaviour
 	void Update ()
 	{
 
+#if UNITY_EDITOR
 		if (Input.GetKeyDown (KeyCode.KeypadPlus)) {
 			PlayerPrefs.DeleteAll ();
 			PlayerPrefs.SetString ("GameMode", "DontMiss");
@@ -1499,6 +1500,7 @@ public class GamePlay_ : MonoBehaviour
 			PlayerPrefs.SetString ("GameMode", "Arcade");
 			Application.LoadLevel(2);
 		}
+#endif
 
 
 		if (Input.GetKeyDown (KeyCode.O)) {
@@ -1515,9 +1517,11 @@ public class GamePlay_ : MonoBehaviour
 		}
 
 
+#if UNITY_EDITOR
 		if (Input.GetKeyDown (KeyCode.Y)) {
 			PlayerPrefs.DeleteAll ();
 		}
+#endif
 
 	}
 

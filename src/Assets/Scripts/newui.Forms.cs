@@ -14,10 +14,10 @@ public partial class newui : MonoBehaviour
 	IEnumerator goalkeeperAnim_ImageStart()
 	{
 		yield return new WaitForSeconds(goalkeeperImageWaitTime_Start);
-		tfirst14 = goalkeeperImage.GetComponent<Image>().DOFade(1, challengeImageAnimTime);
+		tfirst14 = goalkeeperImage.GetComponent<Image>().DOFade(1, goalkeeperImageAnimTime);
 		tfirst15 = goalkeeperImage.GetComponent<RectTransform>().DOAnchorPos(new Vector2(-0.3500061f, 0f), goalkeeperImageAnimTime);
 		
-		tfirst53 = multiLockedImage.GetComponent<Image>().DOFade(0.4f, challengeImageAnimTime);
+		tfirst53 = multiLockedImage.GetComponent<Image>().DOFade(0.4f, goalkeeperImageAnimTime);
 		tfirst54 = multiLockedImage.GetComponent<RectTransform>().DOAnchorPos(new Vector2(-62, 50), goalkeeperImageAnimTime);
 	}
 	IEnumerator goalkeeperAnim_TextStart()

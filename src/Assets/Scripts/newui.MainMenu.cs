@@ -400,6 +400,11 @@ public partial class newui : MonoBehaviour
 			currentMode2.GetComponent<Text>().text = "Crossbar";
 		}
 		
+		if (mode == "Multiplayer")
+		{
+			currentMode2.GetComponent<Text>().text = "Multiplayer";
+		}
+		
 		tfirst1.Kill();
 		tfirst2.Kill();
 		tfirst3.Kill();

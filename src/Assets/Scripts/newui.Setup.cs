@@ -11,7 +11,7 @@ public partial class newui : MonoBehaviour {
 		PlayerPrefs.SetInt ("missionDoneOneTime", 0);
 		PlayerPrefs.SetInt ("isThisMissionMode", 0);
 		PlayerPrefs.SetInt ("currentPlayingMission", 0);
-		PlayerPrefs.GetString ("currentPlayingMissionMode", "");
+		PlayerPrefs.SetString ("currentPlayingMissionMode", "");
 		PlayerPrefs.SetString ("currentPlayingMissionDesc", "");	
 		PlayerPrefs.SetInt ("currentPlayingMissionRequirement", 0);	
 		PlayerPrefs.SetInt ("currentPlayingMissionGold", 0);		

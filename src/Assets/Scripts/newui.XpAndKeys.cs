@@ -159,10 +159,12 @@ public partial class newui : MonoBehaviour
 			selectAModeAndStartPlayin();
 			
 		}
+#if UNITY_EDITOR
 		 if (Input.GetKeyDown(KeyCode.KeypadPlus))
         { 
 			PlayerPrefs.DeleteAll(); 
 		}
+#endif
 		
 		if(backgroundAccelerate)
 		{
